@@ -1,0 +1,9 @@
+namespace Galvaro
+{
+    /// <summary>
+    /// Declares no members, so instances carry no data.
+    /// </summary>
+    public class DebugDataDefine
+    {
+    }
+}

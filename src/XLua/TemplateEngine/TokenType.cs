@@ -1,0 +1,9 @@
+namespace XLua.TemplateEngine
+{
+    public enum TokenType
+    {
+        Code,
+        Eval,
+        Text
+    }
+}

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using GameFramework;
 using FishNet_NetMessage;
 using GameConfig;
@@ -191,7 +191,7 @@ namespace Galvaro
                             bDropGold = false;
                             bDropItem = false;
                             rewardGold = GetDeadFishRewardMoneyAndItem(aircraftInfo, rewardGold, rewardItemList);
-                            UIExtension.OpenUIForm(GameEntry.UI, (int)EnumUIForm.UIBountySettleForm, new object[] { aircraftType, multiple, rewardGold, rewardValue, rewardItemList });
+                            UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIMoneyBattleWinPrizeForm, new object[] { aircraftType, multiple, rewardGold, rewardValue, rewardItemList });
                         }
                         else if (masterFlag == 0)
                         {
@@ -220,7 +220,7 @@ namespace Galvaro
                             bDropGold = false;
                             bDropItem = false;
                             rewardGold = GetDeadFishRewardMoneyAndItem(aircraftInfo, rewardGold, rewardItemList);
-                            UIExtension.OpenUIForm(GameEntry.UI, (int)EnumUIForm.UIBountySettleForm, new object[] { aircraftType, multiple, rewardGold, rewardValue, rewardItemList });
+                            UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIMoneyBattleWinPrizeForm, new object[] { aircraftType, multiple, rewardGold, rewardValue, rewardItemList });
                         }
                         else if (eDeadType != 1)
                         {
@@ -237,7 +237,7 @@ namespace Galvaro
                         rewardGold = GetDeadFishRewardMoneyAndItem(aircraftInfo, rewardGold, rewardItemList);
                         bDropGold = false;
                         bDropItem = false;
-                        UIExtension.OpenUIForm(GameEntry.UI, (int)EnumUIForm.UIBountySettleForm, new object[] { aircraftType, multiple, rewardGold, rewardValue, rewardItemList });
+                        UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIMoneyBattleWinPrizeForm, new object[] { aircraftType, multiple, rewardGold, rewardValue, rewardItemList });
                     }
                 }
             }
@@ -442,7 +442,7 @@ namespace Galvaro
             if (diffFrames >= 400)
             {
                 Log.Warning(string.Format("ProcessSynTollgateFrames KickOut ScriptUpdateCounts:{0}", diffFrames));
-                UIExtension.OpenUIForm(GameEntry.UI, (int)EnumUIForm.UIBtMoneyKickOutForm,null);
+                UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIMoneyBattleKickOutForm,null);
             }
             if (diffFrames * diffFrames <= 400)
             {

@@ -503,6 +503,11 @@ namespace Galvaro
             //隐藏现实UI的蒙版
             public const int UIFormHideMask = 10;
 
+            // Network delay and wait tips, shared background
+            public const int UINetDelayForm = 11;
+            public const int UINetWaitForm = 12;
+            public const int UICommonBackgroundForm = 13;
+
             // 登录背景UI界面，点击开始游戏，账号登录
             public const int UILoginBackgroundForm = 51;
 
@@ -540,6 +545,10 @@ namespace Galvaro
 
             //大厅领取红包界面
             public const int UIReceivedGiftForm = 105;
+
+            // Lobby battle entry and room selection
+            public const int UIBattleForm = 106;
+            public const int UIRoomSelectForm = 107;
 
             // 大厅富豪榜界面
             public const int UILobbyRicherRankForm = 111;
@@ -598,6 +607,7 @@ namespace Galvaro
             public const int UIMailForm = 201;    // 邮箱
             public const int UINoticeForm = 202;   // 公告
             public const int UIRewardForm = 203;   // 领取奖品界面
+            public const int UIFestivalNoticeForm = 204;   // festival notice
             public const int UIActivityForm = 210;
 
             // 每日签到
@@ -606,13 +616,14 @@ namespace Galvaro
             // 战局
             public const int UISurviveBattleForm = 501;
             /// <summary>
-            /// The survive battle forms are numbered as offsets from 501 (502 to 505). Moving the
+            /// The survive battle forms are numbered as offsets from 501 (502 to 506). Moving the
             /// base id renumbers all of them.
             /// </summary>
             public const int UISurviveFinishForm = UISurviveBattleForm + 1;
             public const int UISurviveMessageForm = UISurviveBattleForm + 2;
             public const int UISurvivePauseForm = UISurviveBattleForm + 3;
             public const int UISurviveWinMessageForm = UISurviveBattleForm + 4;
+            public const int UISurviveAddForm = UISurviveBattleForm + 5;
 
             // 其它模式
             #region UIMoneyBattleForm
@@ -630,12 +641,13 @@ namespace Galvaro
             #region UIMoneyBattlePoolForm
             public const int UIMoneyBattleAwardPoolForm = 521;     //爆倍奖池
             /// <summary>
-            /// The award pool forms run from 522 to 525 and must stay below 541 (UIWarningForm).
+            /// The award pool forms run from 522 to 526 and must stay below 541 (UIWarningForm).
             /// </summary>
             public const int UIMoneyBattleAwardPoolPopForm = UIMoneyBattleAwardPoolForm + 1;   //爆倍战场奖池详细面板
             public const int UIMoneyBattleBossRateForm = UIMoneyBattleAwardPoolForm + 2;      //爆倍战场boss有份界面
             public const int UIMoneyBattleWinPrizeForm = UIMoneyBattleAwardPoolForm + 3;    //爆倍战场获奖界面
             public const int UIMoneyBattleGetRedpacketForm = UIMoneyBattleAwardPoolForm + 4;    //爆倍战场领取红包界面
+            public const int UIMoneyBombRewardForm = UIMoneyBattleAwardPoolForm + 5;    // missile bomb reward
             #endregion
 
             // 危险提示界面
@@ -996,6 +1008,27 @@ namespace Galvaro
 
             public const int GROUP_TYPE = -1;
             public const int SINGLE_TYPE = 1;
+        }
+
+        public static class MessageBox
+        {
+            /// <summary>
+            /// Box type handed to the common message box: 1 has one button, 2 a left and a right
+            /// one, as the reconnect boxes pass them.
+            /// </summary>
+            public enum CommonBoxType
+            {
+                KickoffBox = 1,
+                PermissionBox = 2
+            }
+
+            /// <summary>
+            /// Button the box was closed with, carried in Param2 of EVENT_UI_COMMONBOX_CLOSE.
+            /// </summary>
+            public enum UserOption
+            {
+                LeftOption = 0
+            }
         }
 
         public static class Net

@@ -1,4 +1,4 @@
-using FlatBuffers;
+using Google.FlatBuffers;
 using GameFramework;
 using UnityEngine;
 using UnityGameFramework.Runtime;

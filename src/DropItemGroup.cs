@@ -124,7 +124,7 @@ namespace Galvaro
             // finish method, so the task is never marked complete here.
             if (mItemType == 7)   //大炮皮肤不显示道具下落
             {
-                UIExtension.OpenUIForm(GameEntry.UI, (int)EnumUIForm.UIBtMoneyGetItemForm, new object[] { mItemCount });
+                UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIObtainForm, new object[] { mItemCount });
                 GameEntry.GameData.PlayerData.AddItemCount(mItemType,mItemCount);
                 return;
             }

@@ -4,7 +4,7 @@ using GameFramework;
 using GameFramework.Event;
 using UnityEngine;
 using UnityGameFramework.Runtime;
-using static GameEnumType;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro
 {

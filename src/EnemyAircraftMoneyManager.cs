@@ -138,7 +138,7 @@ namespace Galvaro
             // With nothing on screen the reward window opens at once, with no effect or delay.
             if(mLisAircraftEntity.Count == 0)
             {
-                UIExtension.OpenUIForm(GameEntry.UI, UI.UIFormId.UIMoneyBombReward, new System.Object[] { rewardGold, null, null, 2 });
+                UIExtension.OpenUIForm(GameEntry.UI, Constant.UIFormID.UIMoneyBombRewardForm, new System.Object[] { rewardGold, null, null, 2 });
                 return;
             }
 
@@ -206,7 +206,7 @@ namespace Galvaro
                 // The reward window opens 1.8 s after the clear so the gold drop can play first.
                 timer = GameEntry.Timer.SpawnTimer(1.8f, () =>
                 {
-                    UIExtension.OpenUIForm(GameEntry.UI, UI.UIFormId.UIMoneyBombReward, new System.Object[] { rewardGold, null, null, 2 });
+                    UIExtension.OpenUIForm(GameEntry.UI, Constant.UIFormID.UIMoneyBombRewardForm, new System.Object[] { rewardGold, null, null, 2 });
                     GameEntry.Timer.UnspawnTimer(timer.TimerID);
                     timer = null;
                 }, false);

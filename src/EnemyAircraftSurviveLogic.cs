@@ -5,7 +5,7 @@ using GameFramework.DataTable;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityGameFramework.Runtime;
-using static GameEnumType;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro
 {

@@ -5,7 +5,7 @@ using UnityGameFramework.Runtime;
 using UnityWebSocket;
 using Galvaro.Net;
 using Config;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using GameFramework.Event;
 using GameFramework.Resource;
 using AircraftDataDefine;

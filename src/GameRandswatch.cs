@@ -51,7 +51,7 @@ namespace Galvaro
                 // exactly that frame.
                 if (mRandswatchInfo.mLisBossRandswatchFrames[i].mBossAppearFrame == nCurTollgateFrameIndex + mAdvanceFrame)
                 {
-                  GameEntry.UI.OpenUIForm(UIFormId.PopBossWindowForm);
+                  GameEntry.UI.OpenUIForm(Constant.UIFormID.UIWarningForm);
                 }
             }
 

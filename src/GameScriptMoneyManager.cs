@@ -1,6 +1,6 @@
 using UnityGameFramework.Runtime;
 using GameFramework.Event;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using Galvaro.Net;
 
 namespace Galvaro

@@ -1,4 +1,4 @@
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using UnityGameFramework.Runtime;
 using UnityEngine;
 using GameFramework.Event;

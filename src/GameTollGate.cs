@@ -1,7 +1,7 @@
-using TracksDataDefine;
+using static Galvaro.TracksDataDefine;
 using UnityEngine;
 using System.Collections.Generic;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using UnityGameFramework.Runtime;
 
 namespace Galvaro

@@ -1,5 +1,5 @@
 using UnityGameFramework.Runtime;
-using TracksDataDefine;
+using static Galvaro.TracksDataDefine;
 
 namespace Galvaro
 {

@@ -1,4 +1,4 @@
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using System.Collections.Generic;
 using UnityGameFramework.Runtime;
 

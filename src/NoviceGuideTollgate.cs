@@ -1,8 +1,8 @@
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using System.Collections.Generic;
 using UnityGameFramework.Runtime;
 using UnityEngine;
-using TracksDataDefine;
+using static Galvaro.TracksDataDefine;
 
 namespace Galvaro
 {

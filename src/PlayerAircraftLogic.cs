@@ -4,8 +4,8 @@ using GameFramework;
 using GameFramework.Event;
 using UnityEngine;
 using UnityGameFramework.Runtime;
-using static GameDataType;
-using static GameEnumType;
+using static Galvaro.GameDataType;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro
 {
@@ -155,7 +155,7 @@ namespace Galvaro
             }
             // Any kick-out timer left from an earlier show is dropped so its callback cannot fire
             // for this new session.
-            nKickOutTime = (float)GameEntry.GameData.DataTableInfo.GetDataTableReader<DTGameConfigTableReader>().GetInfo(9).GlobalConfigParam;
+            nKickOutTime = (float)GameEntry.GameData.DataTableInfo.GetDataTableReader<DTGameConfigTableReader>().GetInfo(9).Value.GlobalConfigParam;
             if (kickOutTimer != null)
             {
                 GameEntry.Timer.UnspawnTimer(kickOutTimer.TimerID);

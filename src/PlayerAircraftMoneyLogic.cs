@@ -49,7 +49,7 @@ namespace Galvaro
 
             mBulletMgr = GameEntry.GameLogic.BattleMoneyLogic.PlayerBulletMgr;
             // Config row 6 stores the cap as a float. The cast truncates it, so 30.9 becomes 30.
-            mMaxBulletCount = (int)GameEntry.GameData.DataTableInfo.GetDataTableReader<DTGameConfigTableReader>().GetInfo(6).GlobalConfigParam;
+            mMaxBulletCount = (int)GameEntry.GameData.DataTableInfo.GetDataTableReader<DTGameConfigTableReader>().GetInfo(6).Value.GlobalConfigParam;
 
             GameEntry.GameLogic.BattleMoneyLogic.PlayerAircraftMgr.SetMyAircraft(this);
 

@@ -190,7 +190,7 @@ namespace Galvaro
         /// <returns></returns>
         private long GetRoomBetValue(uint nGunIndex)
         {
-            var aircraftPower = new GameConfig.DTAircraftPowerData?(GameEntry.GameData.DataTableInfo.GetDataTableReader<DTAircraftPowerDataTableReader>().GetInfo(nGunIndex));
+            var aircraftPower = GameEntry.GameData.DataTableInfo.GetDataTableReader<DTAircraftPowerDataTableReader>().GetInfo(nGunIndex);
             if(aircraftPower != null)
             {
                 return aircraftPower.Value.BetValue;

@@ -1,4 +1,4 @@
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using GameFramework.Fsm;
 using GameFramework.Procedure;
 

@@ -1,5 +1,5 @@
 using GF_Ext;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using GameFramework.Event;
 using GameFramework.Fsm;
 using GameFramework.Procedure;

@@ -4,7 +4,7 @@ using GameFramework.Fsm;
 using GameFramework.Procedure;
 using UnityGameFramework.Runtime;
 using UnityEngine.SceneManagement;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using Galvaro.Net;
 using LuaFramework;
 using Galvaro.SDK;

@@ -9,7 +9,7 @@ using GameFramework.Sound;
 using UnityGameFramework.Runtime;
 using GameFramework.Event;
 using UnityEngine.SceneManagement;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using Galvaro.Net;
 using Galvaro.SDK;
 using LuaFramework;

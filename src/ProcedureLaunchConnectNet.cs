@@ -1,4 +1,4 @@
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using Galvaro.Net;
 using UnityEngine;
 using UnityEngine.UI;

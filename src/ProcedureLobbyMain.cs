@@ -4,7 +4,7 @@ using GameFramework.Procedure;
 using UnityGameFramework.Runtime;
 
 using Galvaro.Net;
-using Logic;
+using static Galvaro.Constant.Logic;
 
 namespace Galvaro{
 
@@ -32,9 +32,9 @@ namespace Galvaro{
 
             Singleton<NoviceGuideManager>.Instance.InitWithPlayerData(GameEntry.GameData.PlayerData);
             // The serial ID keeps only the last form opened.
-            mLobbyMainSerialID = GameEntry.UI.OpenUIForm(UIFormId.UIBattleForm);
-            mLobbyMainSerialID = GameEntry.UI.OpenUIForm(UIFormId.UIMainForm);
-            mLobbyMainSerialID = GameEntry.UI.OpenUIForm(UIFormId.UIRoomSelectForm);
+            mLobbyMainSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UIBattleForm);
+            mLobbyMainSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UILobbyMainForm);
+            mLobbyMainSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UIRoomSelectForm);
             GameEntry.Event.Fire(null, CommonEventArgs.Create(LuaEventID.EVENT_UI_OPEN_LOBBY_FORM, null));
             GameEntry.GameLogic.LobbyLogic.StartLogic();
 
@@ -138,7 +138,7 @@ namespace Galvaro{
             isKickout = true;
             CommonEventArgs ce = e as CommonEventArgs;
             if(ce != null){
-                mCommonBoxSerialID = GameEntry.UI.OpenUIForm(UIFormId.UICommonMessageBox, GameEntry.Localization.GetString("Common.KickByServer"), null, null, (int)Constant.MessageBox.CommonBoxType.KickoffBox, 5);
+                mCommonBoxSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UIMessageBoxForm, GameEntry.Localization.GetString("Common.KickByServer"), null, null, (int)Constant.MessageBox.CommonBoxType.KickoffBox, 5);
             }
         }
 
@@ -175,7 +175,7 @@ namespace Galvaro{
             // Any nonzero result is a failure. Its text key comes from the code, so result 3 reads
             // "Lobby.UIBattleForm.EnterRoomFailed_3".
             if(0 != nEnterResult){
-                GameEntry.UI.OpenUIForm(UIFormId.UICommonMessageBox, GameEntry.Localization.GetString(GameFramework.Utility.Text.Format("Lobby.UIBattleForm.EnterRoomFailed_{0}",nEnterResult)), null);
+                GameEntry.UI.OpenUIForm(Constant.UIFormID.UIMessageBoxForm, GameEntry.Localization.GetString(GameFramework.Utility.Text.Format("Lobby.UIBattleForm.EnterRoomFailed_{0}",nEnterResult)), null);
                 return;
             }
 

@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 using System;
 using Galvaro.SDK;
 using Galvaro.Net;
-using Logic;
+using static Galvaro.Constant.Logic;
 
 namespace Galvaro {
     /// <summary>
@@ -24,7 +24,7 @@ namespace Galvaro {
             base.OnEnter(procedureOwner);
             // Reset on every entry, so a success from an earlier visit cannot skip this login.
             mIsLoginSuccess = false;
-            mLoginFormSerialID = GameEntry.UI.OpenUIForm(UIFormId.UILoginForm);
+            mLoginFormSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UILoginMainForm);
             GameEntry.Sound.PlayMusic((int)GameEnumType.SoundType.TYPE_MUSIC_1);
 
             // If the form fails to open, no events are subscribed and the stage has no way to
@@ -105,7 +105,7 @@ namespace Galvaro {
            {
                if(!Singleton<PlatformManager>.Instance.CheckHasPermission(nPermission))
                {
-                   mPermissionMBSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormId.UICommonMessageBox, GameEntry.Localization.GetString("Permission.WriteExternalStorage"), null, null, (int)Constant.MessageBox.CommonBoxType.PermissionBox);
+                   mPermissionMBSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UIMessageBoxForm, GameEntry.Localization.GetString("Permission.WriteExternalStorage"), null, null, (int)Constant.MessageBox.CommonBoxType.PermissionBox);
                }
             }
             else

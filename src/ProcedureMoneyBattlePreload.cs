@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using GF_Ext;
 using Galvaro;
 using GameFramework;
@@ -36,7 +36,7 @@ namespace Galvaro
             }
 
             // 启动一个加载框, 并注册预加载完成时间
-            UIExtension.OpenUIForm(GameEntry.UI, (int)UIFormID.WndBlockInput, 1, LoadoingFormMinShowTime);
+            UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UICommonLoadingForm, 1, LoadoingFormMinShowTime);
 
             // These flags are instance fields that survive earlier runs; they must be reset on
             // every entry or a second battle would skip straight to the tollgate.

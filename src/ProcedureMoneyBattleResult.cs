@@ -1,5 +1,5 @@
 using GF_Ext;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using Galvaro;
 using GameFramework;
 using GameFramework.Event;

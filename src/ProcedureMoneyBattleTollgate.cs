@@ -1,5 +1,5 @@
 using System;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using GF_Ext;
 using Galvaro;
 using GameFramework;
@@ -53,7 +53,7 @@ namespace Galvaro
             mCommonBoxSerialID = null;
             
             // 打开转盘界面
-            nBattleFormSerializeID = UIExtension.OpenUIForm(GameEntry.UI, (int)UIFormID.WndMonityBattle).Value;
+            nBattleFormSerializeID = UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIMoneyBattleForm).Value;
             // The returned entity ID lets OnShowEntitySuccess tell the player's aircraft apart
             // from other entities.
             mMyAircraftID = mBattleLogic.PlayerAircraftMgr.ShowPlayerAircraft();
@@ -98,7 +98,7 @@ namespace Galvaro
             if (args != null)
             {
                 // The box serial ID is kept so only closing this box triggers the return to login.
-                mCommonBoxSerialID = UIExtension.OpenUIForm(GameEntry.UI, (int)UIFormID.WndCommonBox, GameEntry.Localization.GetString("Common.KickByServer"), null, null, (int)CommonBoxTipType.CBBT_LEFT_RIGHT, (int)SOUND.COMMON_OPEN_POPUP_SOUND_ID);
+                mCommonBoxSerialID = UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIMessageBoxForm, GameEntry.Localization.GetString("Common.KickByServer"), null, null, (int)CommonBoxTipType.CBBT_LEFT_RIGHT, (int)SOUND.COMMON_OPEN_POPUP_SOUND_ID);
             }
         }
 

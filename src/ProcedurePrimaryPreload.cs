@@ -150,15 +150,15 @@ namespace Galvaro {
 
         private void LoadAssetPrefabUIFormInit()
         {
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UIBattleForm, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UIMainForm, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UIRoomSelectForm, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UINetDelay, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UINetWait, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UINotice, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UIFestivalNotice, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UICommonBackground, "Preload");
-            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormId.UINoviceGuideForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UIBattleForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UILobbyMainForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UIRoomSelectForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UINetDelayForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UINetWaitForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UINoticeForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UIFestivalNoticeForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UICommonBackgroundForm, "Preload");
+            mPreloadUIFormList.AddOneAssetInfo(Constant.UIFormID.UINoviceGuideForm, "Preload");
 
             // Read after StartPreloadAsset, so this is the round-1 count used as the offset in
             // round 2.

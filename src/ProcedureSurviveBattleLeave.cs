@@ -1,5 +1,5 @@
 using System;
-using GameEnumType;
+using static Galvaro.GameEnumType;
 using GF_Ext;
 using GameFramework;
 using GameFramework.Fsm;

@@ -45,7 +45,7 @@ namespace Galvaro
             GameEntry.GameData.TollgateData.BattleType = GameEnumType.BATTLE_TYPE.BT_SURVIVE;
 
             mLoadComplete = false;
-            LoadingFormId = GameEntry.UI.OpenUIForm(GameEnumType.UI_FORM_ID.UIFROM_LOGO, new object[] { 0, LoadoingFormMinShowTime }).Value;
+            LoadingFormId = GameEntry.UI.OpenUIForm(Constant.UIFormID.UICommonLoadingForm, new object[] { 0, LoadoingFormMinShowTime }).Value;
             mLoadingFormShowOver = false;
 
             // Must run before the track list is queued below, since it sets that list's asset

@@ -37,11 +37,11 @@ namespace Galvaro
             //游戏结算界面
             if (BattleStepStatus == GameEnumType.BATTLE_STEP_STATUS.BNS_SURVIVE_GIVEUP || BattleStepStatus == GameEnumType.BATTLE_STEP_STATUS.BNS_SURVIVE_FAILED)
             {
-                GameEntry.UI.OpenUIForm(GameEnumType.UI_FORM_ID.BATTLESURVIVERESULTFAILEDFROM, new object[] { null, GameEntry.GameData.TollgateData.SurviveTollgateIndex, false });
+                GameEntry.UI.OpenUIForm(Constant.UIFormID.UISurviveFinishForm, new object[] { null, GameEntry.GameData.TollgateData.SurviveTollgateIndex, false });
             }
             else if (BattleStepStatus == GameEnumType.BATTLE_STEP_STATUS.BNS_SURVIVE_SUCCESS)
             {
-                GameEntry.UI.OpenUIForm(GameEnumType.UI_FORM_ID.BATTLESURVIVERESULTWINFROM, new int[] { GameEntry.GameData.TollgateData.SurviveTollgateIndex });
+                GameEntry.UI.OpenUIForm(Constant.UIFormID.UISurviveWinMessageForm, new int[] { GameEntry.GameData.TollgateData.SurviveTollgateIndex });
             }
         }
 

@@ -41,8 +41,8 @@ namespace Galvaro
 
             mCommonBoxSerialID = null;
 
-            GameEntry.UI.OpenUIForm(GameEnumType.UI_FORM_ID.BATTLESURVIVEFROM, null);
-            GameEntry.UI.OpenUIForm(GameEnumType.UI_FORM_ID.BATTLESURVIVEADDFROM, null);
+            GameEntry.UI.OpenUIForm(Constant.UIFormID.UISurviveBattleForm, null);
+            GameEntry.UI.OpenUIForm(Constant.UIFormID.UISurviveAddForm, null);
             // Kept so this aircraft's show-success event can be recognised and battle ready sent
             // then.
             mMyAircraftID = mBattleLogic.PlayerAircraftMgr.ShowPlayerAircraft();
@@ -99,7 +99,7 @@ namespace Galvaro
             {
                 string Msg = ne.Param1;
                 // The serial ID is kept so that only closing this box returns to login.
-                mCommonBoxSerialID = GameEntry.UI.OpenUIForm(GameEnumType.UI_FORM_ID.UIFROM_COMMONMSGBOX, new object[] { null, GameEntry.Localization.GetString("Common.KickByServer"), null });
+                mCommonBoxSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UIMessageBoxForm, new object[] { null, GameEntry.Localization.GetString("Common.KickByServer"), null });
 
             }
         }

@@ -1,4 +1,4 @@
-using FlatBuffers;
+using Google.FlatBuffers;
 
 namespace GameConfig {
   public struct DTTextDescriptionList : IFlatbufferObject
@@ -7,7 +7,7 @@ namespace GameConfig {
     public ByteBuffer ByteBuffer { get { return __p.bb; } }
     public static DTTextDescriptionList GetRootAsDTTextDescriptionList(ByteBuffer _bb) { return GetRootAsDTTextDescriptionList(_bb, new DTTextDescriptionList()); }
     public static DTTextDescriptionList GetRootAsDTTextDescriptionList(ByteBuffer _bb, DTTextDescriptionList obj) { return (obj.__assign(_bb.GetInt(_bb.Position) + _bb.Position, _bb)); }
-    public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
+    public void __init(int _i, ByteBuffer _bb) { __p = new Table(_i, _bb); }
     public DTTextDescriptionList __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
     public DTTextDescription? Data(int j) { int o = __p.__offset(4); return o != 0 ? (DTTextDescription?)(new DTTextDescription()).__assign(__p.__indirect(__p.__vector(o) + j * 4), __p.bb) : null; }
@@ -15,18 +15,18 @@ namespace GameConfig {
 
     public static Offset<DTTextDescriptionList> CreateDTTextDescriptionList(FlatBufferBuilder builder,
         VectorOffset dataOffset = default(VectorOffset)) {
-      builder.StartObject(1);
+      builder.StartTable(1);
       AddData(builder, dataOffset);
       return EndDTTextDescriptionList(builder);
     }
 
-    public static void StartDTTextDescriptionList(FlatBufferBuilder builder) { builder.StartObject(1); }
+    public static void StartDTTextDescriptionList(FlatBufferBuilder builder) { builder.StartTable(1); }
     public static void AddData(FlatBufferBuilder builder, VectorOffset dataOffset) { builder.AddOffset(0, dataOffset.Value, 0); }
     public static VectorOffset CreateDataVector(FlatBufferBuilder builder, Offset<DTTextDescription>[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
     public static VectorOffset CreateDataVectorBlock(FlatBufferBuilder builder, Offset<DTTextDescription>[] data) { builder.StartVector(4, data.Length, 4); builder.Add(data); return builder.EndVector(); }
     public static void StartDataVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
     public static Offset<DTTextDescriptionList> EndDTTextDescriptionList(FlatBufferBuilder builder) {
-      int o = builder.EndObject();
+      int o = builder.EndTable();
       return new Offset<DTTextDescriptionList>(o);
     }
   };

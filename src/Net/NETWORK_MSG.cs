@@ -2969,4 +2969,36 @@ namespace Galvaro.Net
         kMiddleLayerEquipmentExchangeRecord,
         kMiddleLayerInsertBlackUserLoginHistory,
     }
+
+    /// <summary>
+    /// Command ids of the messages handled in C# (NetworkChannelHelper.IsProcessInCSharp and the
+    /// packet handlers), which compare and return them as int. Some keep older names; the numbers
+    /// are those of NETWORK_MSG and of the packets' Id.
+    /// </summary>
+    public static class MSG_CMD_ID
+    {
+        public const int kLogicManageBaseInfoNotice = 20002;
+        public const int kLogicManageCreateRoomRequest = 20019;
+        public const int kLogicManageCreateRoomResponse = 20021;
+        public const int kLogicManageEnterRoom = 20038;
+        public const int kLogicManageSystemVersion = 20624;
+        public const int kFishServerQueryUserBasicFishInfo = 40000;
+        public const int kFishServerNewRoleNodeEnter = 40002;
+        public const int kFishServerNowTollgateinfoNotice = 40005;
+        public const int kFishServerChangeTollgateNotice = 40006;
+        public const int kFishServerNowTollgateFishInfo = 40007;
+        public const int kFishRoleNodeShotReq = 40008;
+        public const int kFishServerRoleNodeShot = 40009;
+        public const int kFishServerChangeBetRequest = 40010;
+        public const int kFishServerChangeBetResponse = 40011;
+        public const int kFishServerWinTreasure = 40012;
+        public const int kFishServerFrameSyn = 40016;
+        public const int kFishServerEnterLobbyResponse = 40021;
+        public const int kFishServerLogicInitInfoOverNotice = 40027;
+        public const int kFishServerLogicInitInfoOverRes = 40029;
+        public const int kFishItemInfoNotice = 40073;
+        public const int kFishServerNewIdentityNotice = 40074;
+        public const int kFishAircraftBasicInfoRes = 42000;
+        public const int kFishAircraftSurviveDataInfoRes = 42002;
+    }
 }

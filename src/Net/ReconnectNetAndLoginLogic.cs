@@ -116,7 +116,7 @@ namespace Galvaro.Net
             // serial ID.
             if (bRecovery)
             {
-                mReconnectSerialID = UIExtension.OpenUIForm(GameEntry.UI, UIFormId.RECONNECT, null);
+                mReconnectSerialID = UIExtension.OpenUIForm(GameEntry.UI, Constant.UIFormID.UIReconnectForm, null);
             }
         }
 
@@ -135,7 +135,7 @@ namespace Galvaro.Net
                 case (int)GameEnumType.RECONNECT_STATUS.RS_NET_REQ_TIMEOUT:
                     if (GameEntry.GameData.ContextData.IsCheckVersion)
                     {
-                        if (GameEntry.UI.HasUIForm(UIFormId.RECONNECT))
+                        if (UIExtension.HasUIForm(GameEntry.UI, Constant.UIFormID.UIReconnectForm))
                         {
                             // Value throws if the form is open but was not opened by
                             // CheckConnectNetAndStartLogin.
@@ -147,7 +147,7 @@ namespace Galvaro.Net
                     }
                     break;
                 case (int)GameEnumType.RECONNECT_STATUS.RS_LOGIN_FAILED:
-                    if (GameEntry.UI.HasUIForm(UIFormId.RECONNECT))
+                    if (UIExtension.HasUIForm(GameEntry.UI, Constant.UIFormID.UIReconnectForm))
                     {
                         GameEntry.UI.CloseUIForm(mReconnectSerialID.Value);
                     }
@@ -157,7 +157,7 @@ namespace Galvaro.Net
                     mLoginFailedMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, 2, new object[] { GameEntry.GameData.ServerCacheData.LoginResultTips, null, null, 1 });
                     break;
                 case (int)GameEnumType.RECONNECT_STATUS.RS_RECOVERY_FAILED:
-                    if (GameEntry.UI.HasUIForm(UIFormId.RECONNECT))
+                    if (UIExtension.HasUIForm(GameEntry.UI, Constant.UIFormID.UIReconnectForm))
                     {
                         GameEntry.UI.CloseUIForm(mReconnectSerialID.Value);
                     }

@@ -78,7 +78,7 @@ namespace Galvaro.Net
             if (vfResult != 0) {
                 // On failure the state stays put until the message box is closed, so the failure
                 // is reported only after the player dismisses it.
-                mEntryFaieldMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, UIFormType.UIFORM_MESSAGEBOX,
+                mEntryFaieldMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, Constant.UIFormID.UIMessageBoxForm,
                     new object[] { null, GameEntry.Localization.GetString("Lobby.UIBtMoneyForm.EnterRoomFailed") + " ReconnectState", null });
                 return;
             }

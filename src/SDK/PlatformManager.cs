@@ -1,5 +1,5 @@
 #if USE_FLATBUFFERS
-using FlatBuffers;
+using Google.FlatBuffers;
 #endif
 using LitJson;
 using UnityEngine;

@@ -1278,4 +1278,12 @@ namespace Galvaro.Net.PB
             citySpecified = false;
         }
     }
+
+    /// <summary>
+    /// BasicUserInfo.texasPokerUserInfo; the client reads none of its fields.
+    /// </summary>
+    [Serializable, ProtoContract]
+    public class TexasPokerUserInfo
+    {
+    }
 }

@@ -132,4 +132,44 @@ namespace Galvaro.Net.PB
         }
         private IExtension extensionObject;
     }
+
+    /// <summary>
+    /// Package part of GetStateUpdateInfoResponse; the handler reads the versions as int.
+    /// </summary>
+    [Serializable, ProtoContract(Name = @"StateServerPackageUpdateInfo")]
+    public class StateServerPackageUpdateInfo
+    {
+        private int _latestversion;
+        private int _expiredversion;
+        private string _url;
+
+        [ProtoMember(1, IsRequired = false, Name = @"latestversion", DataFormat = DataFormat.TwosComplement)]
+        public int latestversion
+        {
+            get { return _latestversion; }
+            set { _latestversion = value; }
+        }
+
+        [ProtoMember(2, IsRequired = false, Name = @"expiredversion", DataFormat = DataFormat.TwosComplement)]
+        public int expiredversion
+        {
+            get { return _expiredversion; }
+            set { _expiredversion = value; }
+        }
+
+        [ProtoMember(3, IsRequired = false, Name = @"url", DataFormat = DataFormat.Default)]
+        public string url
+        {
+            get { return _url ?? ""; }
+            set { _url = value; }
+        }
+    }
+
+    /// <summary>
+    /// Module entry of GetStateUpdateInfoResponse; the client reads none of its fields.
+    /// </summary>
+    [Serializable, ProtoContract(Name = @"StateServerModuleUpdateInfo")]
+    public class StateServerModuleUpdateInfo
+    {
+    }
 }

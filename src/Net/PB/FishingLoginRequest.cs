@@ -503,4 +503,36 @@ namespace Galvaro.Net.PB
             nickname = null;
         }
     }
+
+    /// <summary>
+    /// Third-party account of FishingLoginRequest.thirdPartyAuthInfo, filled from the SDK login.
+    /// </summary>
+    [System.Serializable, ProtoContract]
+    public class ThirdPartyAuthInfo
+    {
+        private string _appID;
+        private string _openID;
+        private string _accessToken;
+
+        [ProtoMember(1, IsRequired = false, Name = @"appID", DataFormat = DataFormat.Default)]
+        public string appID
+        {
+            get { return _appID; }
+            set { _appID = value; }
+        }
+
+        [ProtoMember(2, IsRequired = false, Name = @"openID", DataFormat = DataFormat.Default)]
+        public string openID
+        {
+            get { return _openID; }
+            set { _openID = value; }
+        }
+
+        [ProtoMember(3, IsRequired = false, Name = @"accessToken", DataFormat = DataFormat.Default)]
+        public string accessToken
+        {
+            get { return _accessToken; }
+            set { _accessToken = value; }
+        }
+    }
 }

@@ -237,4 +237,63 @@ namespace Galvaro.Net.PB
             set { _realNameVerifyInfo = value; }
         }
     }
+
+    /// <summary>
+    /// Real-name state sent with the login (LoginCommonInfo.realNameVerifyInfo). Absent messages
+    /// stay null.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract]
+    public class RealNameVerifyInfo
+    {
+        private int _age;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"age", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int age
+        {
+            get { return _age; }
+            set { _age = value; }
+        }
+
+        private bool _isVerified;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"isVerified", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public bool isVerified
+        {
+            get { return _isVerified; }
+            set { _isVerified = value; }
+        }
+
+        private RealNamePopupInfo _popupInfo;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"popupInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public RealNamePopupInfo popupInfo
+        {
+            get { return _popupInfo; }
+            set { _popupInfo = value; }
+        }
+
+        private RealNameTimeInfo _timeInfo;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"timeInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public RealNameTimeInfo timeInfo
+        {
+            get { return _timeInfo; }
+            set { _timeInfo = value; }
+        }
+
+        private RealNamePayInfo _payInfo;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"payInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public RealNamePayInfo payInfo
+        {
+            get { return _payInfo; }
+            set { _payInfo = value; }
+        }
+    }
+
+    /// <summary>
+    /// Entry of LoginCommonInfo.tipOffInfo; the client reads none of its fields.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract]
+    public class TipOffInfo
+    {
+    }
 }

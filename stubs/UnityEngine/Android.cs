@@ -1,0 +1,50 @@
+// Stand-in for the Unity engine: the Java bridge (AndroidJavaObject / AndroidJavaClass). There is no Java
+// side on this machine: calls do nothing and answer default values; an object-typed field answers a
+// blank AndroidJavaObject so that calls on it keep answering defaults.
+using System;
+
+namespace UnityEngine
+{
+    public class AndroidJavaObject : IDisposable
+    {
+        public AndroidJavaObject(string className, params object[] args)
+        {
+        }
+
+        public void Call(string methodName, params object[] args)
+        {
+        }
+
+        public ReturnType Call<ReturnType>(string methodName, params object[] args)
+        {
+            return Answer<ReturnType>();
+        }
+
+        public FieldType GetStatic<FieldType>(string fieldName)
+        {
+            return Answer<FieldType>();
+        }
+
+        private static T Answer<T>()
+        {
+            if (typeof(T) == typeof(AndroidJavaObject))
+            {
+                return (T)(object)new AndroidJavaObject(string.Empty);
+            }
+
+            return default(T);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className)
+            : base(className)
+        {
+        }
+    }
+}

@@ -1,0 +1,278 @@
+// Stand-in for the Unity engine: the player loop that the host drives. Each EngineLoop.Tick is one frame:
+// time advances, pending Starts run, then Update, InvokeRepeating calls, LateUpdate, 2D trigger physics
+// and, last, the destroys requested during the frame.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class EngineLoop
+    {
+        internal static readonly List<GameObject> s_GameObjects = new List<GameObject>();
+        internal static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
+        internal static readonly List<MonoBehaviour> s_PendingStart = new List<MonoBehaviour>();
+        internal static readonly List<Object> s_PendingDestroy = new List<Object>();
+        private static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
+
+        private sealed class InvokeEntry
+        {
+            public MonoBehaviour Target;
+            public MethodInfo Method;
+            public float NextTime;
+            public float RepeatRate;
+        }
+
+        /// <summary>Runs one frame that lasted deltaSeconds. Behaviours enabled during the frame get
+        /// their Start at the next Tick.</summary>
+        public static void Tick(float deltaSeconds)
+        {
+            Time.Advance(deltaSeconds);
+
+            MonoBehaviour[] starting = s_PendingStart.ToArray();
+            s_PendingStart.Clear();
+            foreach (MonoBehaviour behaviour in starting)
+            {
+                if (behaviour.m_Destroyed || behaviour.m_Started)
+                {
+                    behaviour.m_StartQueued = false;
+                    continue;
+                }
+
+                if (!behaviour.isActiveAndEnabled)
+                {
+                    s_PendingStart.Add(behaviour);
+                    continue;
+                }
+
+                behaviour.m_Started = true;
+                behaviour.m_StartQueued = false;
+                behaviour.SendMessageInternal("Start");
+            }
+
+            MonoBehaviour[] behaviours = s_Behaviours.ToArray();
+            foreach (MonoBehaviour behaviour in behaviours)
+            {
+                if (behaviour.m_Started && behaviour.isActiveAndEnabled)
+                {
+                    behaviour.CallUpdate();
+                }
+            }
+
+            RunInvokes();
+
+            foreach (MonoBehaviour behaviour in behaviours)
+            {
+                if (behaviour.m_Started && behaviour.isActiveAndEnabled)
+                {
+                    behaviour.CallLateUpdate();
+                }
+            }
+
+            Physics2D.Step();
+            ProcessPendingDestroys();
+        }
+
+        /// <summary>Destroys every object at once (OnDisable/OnDestroy are sent) and resets Time, the
+        /// pending work and Application.isQuitRequested: a fresh, empty scene.</summary>
+        public static void Reset()
+        {
+            foreach (GameObject go in s_GameObjects.ToArray())
+            {
+                if (!go.m_Destroyed && go.transform.parent == null)
+                {
+                    DestroyNow(go);
+                }
+            }
+
+            s_GameObjects.Clear();
+            s_Behaviours.Clear();
+            s_PendingStart.Clear();
+            s_PendingDestroy.Clear();
+            s_Invokes.Clear();
+            Physics2D.Clear();
+            Time.Reset();
+            Application.isQuitRequested = false;
+        }
+
+        internal static void ProcessPendingDestroys()
+        {
+            while (s_PendingDestroy.Count > 0)
+            {
+                Object[] destroying = s_PendingDestroy.ToArray();
+                s_PendingDestroy.Clear();
+                foreach (Object obj in destroying)
+                {
+                    DestroyNow(obj);
+                }
+            }
+        }
+
+        internal static void DestroyNow(Object obj)
+        {
+            if (obj.m_Destroyed)
+            {
+                return;
+            }
+
+            GameObject go = obj as GameObject;
+            if (go != null)
+            {
+                if (go.activeInHierarchy)
+                {
+                    go.OnBecameInactive();
+                }
+
+                DestroyTree(go);
+                return;
+            }
+
+            Component component = obj as Component;
+            if (component != null)
+            {
+                DestroyComponent(component);
+                component.gameObject?.m_Components.Remove(component);
+                return;
+            }
+
+            obj.m_Destroyed = true;
+        }
+
+        private static void DestroyTree(GameObject go)
+        {
+            foreach (Component component in go.m_Components.ToArray())
+            {
+                DestroyComponent(component);
+            }
+
+            Transform transform = go.transform;
+            while (transform.childCount > 0)
+            {
+                GameObject child = transform.GetChild(transform.childCount - 1).gameObject;
+                child.transform.DetachFromParent();
+                DestroyTree(child);
+            }
+
+            transform.DetachFromParent();
+            transform.m_Destroyed = true;
+            go.m_Destroyed = true;
+            s_GameObjects.Remove(go);
+        }
+
+        private static void DestroyComponent(Component component)
+        {
+            MonoBehaviour behaviour = component as MonoBehaviour;
+            if (behaviour != null)
+            {
+                behaviour.DeactivateInternal();
+                if (behaviour.m_Awoken)
+                {
+                    behaviour.SendMessageInternal("OnDestroy");
+                }
+
+                s_Behaviours.Remove(behaviour);
+                s_Invokes.RemoveAll(entry => entry.Target == behaviour);
+            }
+
+            component.m_Destroyed = true;
+        }
+
+        internal static void AddInvoke(MonoBehaviour target, string methodName, float time, float repeatRate)
+        {
+            MethodInfo method = null;
+            for (Type type = target.GetType(); type != null && method == null; type = type.BaseType)
+            {
+                method = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+            }
+
+            if (method == null)
+            {
+                Debug.LogError("Trying to Invoke method: " + target.GetType().Name + "." + methodName + " couldn't be called.");
+                return;
+            }
+
+            s_Invokes.Add(new InvokeEntry { Target = target, Method = method, NextTime = Time.time + time, RepeatRate = repeatRate });
+        }
+
+        private static void RunInvokes()
+        {
+            foreach (InvokeEntry entry in s_Invokes.ToArray())
+            {
+                while (entry.NextTime <= Time.time && !entry.Target.m_Destroyed)
+                {
+                    try
+                    {
+                        entry.Method.Invoke(entry.Target, null);
+                    }
+                    catch (TargetInvocationException exception)
+                    {
+                        Debug.LogException(exception.InnerException ?? exception);
+                    }
+
+                    if (entry.RepeatRate <= 0f)
+                    {
+                        s_Invokes.Remove(entry);
+                        break;
+                    }
+
+                    entry.NextTime += entry.RepeatRate;
+                }
+            }
+        }
+    }
+
+    public sealed class Time
+    {
+        public static float deltaTime { get; private set; }
+
+        public static float time { get; private set; }
+
+        public static float unscaledDeltaTime { get; private set; }
+
+        public static float unscaledTime { get; private set; }
+
+        public static float realtimeSinceStartup { get; private set; }
+
+        public static int frameCount { get; private set; }
+
+        internal static void Advance(float deltaSeconds)
+        {
+            frameCount++;
+            deltaTime = deltaSeconds;
+            unscaledDeltaTime = deltaSeconds;
+            time += deltaSeconds;
+            unscaledTime += deltaSeconds;
+            realtimeSinceStartup += deltaSeconds;
+        }
+
+        internal static void Reset()
+        {
+            frameCount = 0;
+            deltaTime = 0f;
+            unscaledDeltaTime = 0f;
+            time = 0f;
+            unscaledTime = 0f;
+            realtimeSinceStartup = 0f;
+        }
+    }
+
+    /// <summary>A wait for coroutines: keeps waiting while keepWaiting is true.</summary>
+    public abstract class CustomYieldInstruction : System.Collections.IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+
+        public object Current
+        {
+            get { return null; }
+        }
+
+        public bool MoveNext()
+        {
+            return keepWaiting;
+        }
+
+        public virtual void Reset()
+        {
+        }
+    }
+}

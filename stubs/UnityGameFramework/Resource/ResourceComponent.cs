@@ -1,0 +1,198 @@
+// Stand-in for the Game Framework's Unity layer: the resource component. An asset name such as
+// "Assets/GameAssets/DataTables/bytes/DTTextDescription.bytes" is a path under AssetRootPath. Loads answer
+// through their callbacks at the component's next Update: a text-like file comes back as a TextAsset (a
+// missing one fails with NotExist); every other kind is a blank placeholder made in CreatePlaceholder.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GameFramework;
+using GameFramework.Resource;
+using UnityEngine;
+using UnityEngine.U2D;
+
+namespace UnityGameFramework.Runtime
+{
+    public sealed class ResourceComponent : GameFrameworkComponent
+    {
+        private static readonly string[] TextExtensions = { ".bytes", ".txt", ".json", ".xml", ".lua", ".csv" };
+
+        private readonly List<Action> m_Pending = new List<Action>();
+        private DefaultResourceHelper m_ResourceHelper;
+        private string m_CurrentVariant;
+
+        /// <summary>
+        /// The folder that holds the project's Assets/ folder; the current directory by default.
+        /// </summary>
+        public static string AssetRootPath
+        {
+            get;
+            set;
+        } = Directory.GetCurrentDirectory();
+
+        /// <summary>
+        /// The helper that releases unloaded assets, created in Start (full type name).
+        /// </summary>
+        public string ResourceHelperTypeName
+        {
+            get;
+            set;
+        } = typeof(DefaultResourceHelper).FullName;
+
+        private void Start()
+        {
+            Type helperType = null;
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                helperType = helperType ?? assembly.GetType(ResourceHelperTypeName);
+            }
+
+            if (helperType == null || !typeof(DefaultResourceHelper).IsAssignableFrom(helperType))
+            {
+                Log.Error("Can not create resource helper '{0}'.", ResourceHelperTypeName);
+                return;
+            }
+
+            GameObject helperObject = new GameObject("Resource Helper");
+            helperObject.transform.SetParent(transform, false);
+            m_ResourceHelper = (DefaultResourceHelper)helperObject.AddComponent(helperType);
+        }
+
+        private void Update()
+        {
+            Action[] pending = m_Pending.ToArray();
+            m_Pending.Clear();
+            foreach (Action action in pending)
+            {
+                action();
+            }
+        }
+
+        public void InitResources(InitResourcesCompleteCallback initResourcesCompleteCallback)
+        {
+            if (initResourcesCompleteCallback == null)
+            {
+                throw new GameFrameworkException("Init resources complete callback is invalid.");
+            }
+
+            m_Pending.Add(() => initResourcesCompleteCallback());
+        }
+
+        public void SetCurrentVariant(string currentVariant)
+        {
+            m_CurrentVariant = currentVariant;
+        }
+
+        public void LoadAsset(string assetName, LoadAssetCallbacks loadAssetCallbacks)
+        {
+            LoadAsset(assetName, null, 0, loadAssetCallbacks, null);
+        }
+
+        public void LoadAsset(string assetName, LoadAssetCallbacks loadAssetCallbacks, object userData)
+        {
+            LoadAsset(assetName, null, 0, loadAssetCallbacks, userData);
+        }
+
+        /// <summary>
+        /// The asset type, when given, is the kind of placeholder made for a non-text asset.
+        /// </summary>
+        public void LoadAsset(string assetName, Type assetType, int priority, LoadAssetCallbacks loadAssetCallbacks, object userData)
+        {
+            if (string.IsNullOrEmpty(assetName))
+            {
+                throw new GameFrameworkException("Asset name is invalid.");
+            }
+
+            if (loadAssetCallbacks == null)
+            {
+                throw new GameFrameworkException("Load asset callbacks is invalid.");
+            }
+
+            float startTime = Time.time;
+            m_Pending.Add(() => AnswerLoad(assetName, assetType, loadAssetCallbacks, userData, startTime));
+        }
+
+        /// <summary>
+        /// Hands the asset to the resource helper's Release.
+        /// </summary>
+        public void UnloadAsset(object asset)
+        {
+            if (asset == null)
+            {
+                throw new GameFrameworkException("Asset is invalid.");
+            }
+
+            if (m_ResourceHelper != null)
+            {
+                m_ResourceHelper.Release(asset);
+            }
+        }
+
+        private static void AnswerLoad(string assetName, Type assetType, LoadAssetCallbacks callbacks, object userData, float startTime)
+        {
+            string extension = Path.GetExtension(assetName).ToLowerInvariant();
+            object asset;
+            if (Array.IndexOf(TextExtensions, extension) >= 0)
+            {
+                string path = Path.Combine(AssetRootPath, assetName);
+                if (!File.Exists(path))
+                {
+                    callbacks.LoadAssetFailureCallback?.Invoke(assetName, LoadResourceStatus.NotExist, string.Format("Can not load asset '{0}' from '{1}'.", assetName, path), userData);
+                    return;
+                }
+
+                TextAsset textAsset = new TextAsset(File.ReadAllBytes(path));
+                textAsset.name = Path.GetFileNameWithoutExtension(assetName);
+                asset = textAsset;
+            }
+            else
+            {
+                asset = CreatePlaceholder(assetName, extension, assetType);
+            }
+
+            callbacks.LoadAssetSuccessCallback(assetName, asset, Time.time - startTime, userData);
+        }
+
+        /// <summary>
+        /// The one place where non-text assets are made. The art and prefabs are not in the project, so each is
+        /// a blank object of its kind.
+        /// </summary>
+        private static object CreatePlaceholder(string assetName, string extension, Type assetType)
+        {
+            string name = Path.GetFileNameWithoutExtension(assetName);
+            UnityEngine.Object placeholder;
+            if (extension == ".prefab")
+            {
+                placeholder = new GameObject(name);
+            }
+            else if (extension == ".spriteatlas")
+            {
+                placeholder = new SpriteAtlas();
+            }
+            else if (assetType != null && typeof(ScriptableObject).IsAssignableFrom(assetType))
+            {
+                placeholder = ScriptableObject.CreateInstance(assetType);
+            }
+            else if (extension == ".png" || extension == ".jpg")
+            {
+                placeholder = new Sprite();
+            }
+            else
+            {
+                placeholder = new GameObject(name);
+            }
+
+            placeholder.name = name;
+            return placeholder;
+        }
+    }
+
+    /// <summary>
+    /// Releases the assets given back through ResourceComponent.UnloadAsset; the stand-in's assets hold nothing to free.
+    /// </summary>
+    public class DefaultResourceHelper : MonoBehaviour
+    {
+        public virtual void Release(object objectToRelease)
+        {
+        }
+    }
+}

@@ -35,11 +35,11 @@ namespace Galvaro
         }
 
         /// <summary>
-        /// "Default" gives "Assets/GameAssets/Localization/Default.xml" (".bytes" for LoadType.Bytes).
+        /// "Default" gives "Assets/GameAssets/Localization/Default.txt" (".bytes" for a binary LoadType).
         /// </summary>
         public static string GetDictionaryAsset(string assetName, LoadType loadType = LoadType.Text)
         {
-            return string.Format("Assets/GameAssets/Localization/{0}.{1}", assetName, loadType == LoadType.Text ? "xml" : "bytes");
+            return string.Format("Assets/GameAssets/Localization/{0}.{1}", assetName, loadType == LoadType.Text ? "txt" : "bytes");
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using static Galvaro.GameEnumType;
 using GameFramework;
-using FishNet_NetMessage;
 using GameConfig;
 using Galvaro.Net;
 using Galvaro.Net.PB;

@@ -115,8 +115,8 @@ namespace Galvaro
             // Only bullets that left the screen or hit something may be removed.
             switch (BulletStatus)
             {
-                case GameEnumType.BULLET_STATUS.BS_STATUS_OUT_SCEEEN:
-                case GameEnumType.BULLET_STATUS.BS_STATUS_HAVE_HIT_OBJECT:
+                case GameEnumType.BULLET_STATUS.BS_STATUS_OUT_SCREEN:
+                case GameEnumType.BULLET_STATUS.BS_STATUS_EXPLODE:
                     return true;
                 default:
                     return false;

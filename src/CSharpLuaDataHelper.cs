@@ -31,7 +31,7 @@ namespace Galvaro
         private void OnGameDataChange(object sender, GameEventArgs e)
         {
             GameDataChangeEventArgs ne = e as GameDataChangeEventArgs;
-            int dataType = ne.DataType;
+            int dataType = (int)ne.DataType;
             var tarLuaArgs = CSharpLuaDataChangeEventArgs.Create(ne);
             GameEntry.Event.Fire(sender, tarLuaArgs);
         }

@@ -1,4 +1,4 @@
-using GameFramework.DataTable;
+using UnityGameFramework.Runtime;
 using GameFramework.Event;
 using GameFramework.Sound;
 using System;

@@ -86,7 +86,7 @@ namespace Galvaro
             CachedTransform.SetLocalScaleY(1);
 
             DropStatus = GameEnumType.DROP_STATUS.DS_NONE;
-            if (DropNumData.GoldNumJumpType == GameEnumType.GOLD_NUM_JUMP_TYPE.GNJT_JUMP)
+            if (DropNumData.GoldNumJumpType == GameEnumType.GOLD_NUM_JUMP_TYPE.GNJT_JUMP_PLAYERGROUND)
             {
                 ShowJumpAction();
             }

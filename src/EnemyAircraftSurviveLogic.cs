@@ -1,7 +1,6 @@
 using DG.Tweening;
 using GameConfig;
 using GameFramework;
-using GameFramework.DataTable;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityGameFramework.Runtime;

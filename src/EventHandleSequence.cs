@@ -1,5 +1,4 @@
 using GameFramework.Event;
-using UnityWebSocket;
 using UnityGameFramework.Runtime;
 using System.Collections.Generic;
 using System;

@@ -2,14 +2,10 @@ using GameFramework;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityGameFramework.Runtime;
-using UnityWebSocket;
 using Galvaro.Net;
-using Config;
 using static Galvaro.GameEnumType;
 using GameFramework.Event;
 using GameFramework.Resource;
-using AircraftDataDefine;
-using GameCommonFuc;
 
 
 namespace Galvaro

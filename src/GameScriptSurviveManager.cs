@@ -2,7 +2,6 @@ using static Galvaro.GameEnumType;
 using UnityGameFramework.Runtime;
 using UnityEngine;
 using GameFramework.Event;
-using UnityWebSocket;
 
 namespace Galvaro
 {

@@ -77,7 +77,7 @@ namespace Galvaro
             //so you should double the frame
             TollgateFrameIndex = nFrameIndex * (int)Mathf.Ceil(2f);
             RunningFrameIndex = nFrameIndex * (int)Mathf.Ceil(2f);
-            mRandswatch.SetRandswatchInfo(RandswatchID);
+            mRandswatch.SetRandswatchInfo(RandswatchID, 0);
             Log.Debug("GameTollgate SetTollgateInfo TollgateID[{0}] RandswatchID[{1}] Lineup[{2}] FrameIndex[{3}]",nTollgateID,nRandswatchID,nLineupID,nFrameIndex);
         }
 
@@ -129,7 +129,7 @@ namespace Galvaro
                     var nGroupTrackID = createFishInfo.mGroupTrackID;
                     var nScriptID = createFishInfo.mScriptID;
                     var nFrameIndex = createFishInfo.mAppearFrame;
-                    CreateFishGroupEventArgs fishEvent = CreateFishGroupEventArgs.Create(0, nFishMainID, nGroupTrackID, nScriptID);
+                    CreateFishGroupEventArgs fishEvent = CreateFishGroupEventArgs.Create(0, nFishMainID, nGroupTrackID, nScriptID, 0, -1);
                     GameEntry.Event.Fire(this, fishEvent);
 
                 }

@@ -31,7 +31,7 @@ namespace Galvaro
         public static float GetAngleFromTwoPosition(Transform from, Transform to)
         {
             Vector3 dir = to.position - from.position;
-            return Mathf.Atan2(-dir.x, dir.y) * Mathf.Rad2Deg;
+            return (float)Math.Atan2(-dir.x, dir.y) * Mathf.Rad2Deg;
         }
 
         /// <summary>

@@ -1,18 +1,14 @@
 using UnityEngine;
 using UnityEngine.UI;
 using GameFramework.Localization;
-using TableDataStruct.GameConfig;
 using UnityGameFramework.Runtime;
 using GameConfig;
 using DG.Tweening;
 using System;
-using CrazySpiral;
-using GameConfig.STDataTable;
 using GameFramework;
 using GameFramework.Event;
 using GameFramework.Procedure;
 using GameFramework.Task;
-using GameFramework.Task.UnityTask;
 using UnityColor = UnityEngine.Color;
 using UnityDebug = UnityEngine.Debug;
 using UnityRandom = UnityEngine.Random;

@@ -1,10 +1,7 @@
 using static Galvaro.GameEnumType;
 using GameFramework.Event;
-using UnityWebSocket;
 using Google.FlatBuffers;
-using Net.Share;
 using UnityGameFramework.Runtime;
-using Protocol;
 
 namespace Galvaro
 {

@@ -19,6 +19,7 @@ namespace Galvaro
                 return;
             }
 
+            localizationComponent.LoadDictionary(dictionaryName, AssetUtility.GetDictionaryAsset(dictionaryName, loadType), loadType, userData);
         }
     }
 }

@@ -1,4 +1,3 @@
-using Coffee.UIEffects;
 using GameFramework.Event;
 using UnityEngine;
 using UnityEngine.UI;

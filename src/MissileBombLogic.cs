@@ -1,7 +1,6 @@
 using GameFramework.Fsm;
 using UnityEngine;
 using UnityEngine.UI;
-using GameJson;
 using DG.Tweening;
 
 namespace Galvaro

@@ -43,7 +43,7 @@ namespace Galvaro
         {
             // The new-player gift is tracked as bit 2 of a special-data value. Every other step is
             // a bit in NewGuideProgress.
-            if (noviceGuideStep == NOVICE_GUIDE_STEPS.NGS_GET_NEW_PLAYERGIFT)
+            if (noviceGuideStep == NOVICE_GUIDE_STEPS.NGS_NEW_PLAYER_GIFT)
             {
                 return CheckGetNewPlayerGift();
             }
@@ -52,7 +52,7 @@ namespace Galvaro
 
         public void SetDoNoviceGuide(NOVICE_GUIDE_STEPS noviceGuideStep)
         {
-            if (noviceGuideStep == NOVICE_GUIDE_STEPS.NGS_GET_NEW_PLAYERGIFT )
+            if (noviceGuideStep == NOVICE_GUIDE_STEPS.NGS_NEW_PLAYER_GIFT )
             {
                 SetDoGetNewPlayerGift();
             }
@@ -177,7 +177,7 @@ namespace Galvaro
 
         private void OnPlayerDataChange(object sender, GameEventArgs e)
         {
-            PlayerDataModel.LuaDataChangeType datatype = (e as CSharpLuaDataChangeEventArgs).DataType;
+            GameDataType.DATA_TYPE datatype = (GameDataType.DATA_TYPE)(e as CSharpLuaDataChangeEventArgs).DataType;
         }
 
         protected override void ReleaseImp()

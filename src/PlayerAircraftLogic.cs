@@ -294,7 +294,7 @@ namespace Galvaro
         /// nForceRef of -1000 means "adjust the count by one". Any other value sets the count
         /// directly. Stopping starts the kick-out timer unless bStartKickOut is false.
         /// </summary>
-        public void SetShotAutoShoot(bool bAutoShoot, bool bStartKickOut = true, int nForceRef = -1000)
+        public void SetShotAutoShoot(bool bAutoShoot = true, bool bStartKickOut = true, int nForceRef = -1000)
         {
             if (mShot != null)
             {

@@ -1,5 +1,4 @@
 using Galvaro.Net;
-using Galvaro.EventArgs;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityGameFramework.Runtime;

@@ -1,4 +1,3 @@
-using Galvaro.EventArgs;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 

@@ -1,4 +1,3 @@
-using GF_Ext;
 using static Galvaro.GameEnumType;
 using GameFramework.Event;
 using GameFramework.Fsm;
@@ -11,7 +10,7 @@ namespace Galvaro
     public class ProcedureChangeScene : ProcedureBase
     {
         private bool m_IsChangeSceneComplete = false;
-        private SCENE_TYPE mNextSceneType = SCENE_TYPE.ST_NONE;
+        private SCENE_TYPE mNextSceneType = SCENE_TYPE.ST_DEFAULT_SCENE;
         protected override void OnEnter(IFsm<IProcedureManager> procedureOwner)
         {
             base.OnEnter(procedureOwner);

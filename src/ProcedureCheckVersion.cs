@@ -6,7 +6,6 @@ using UnityGameFramework.Runtime;
 using UnityEngine.SceneManagement;
 using static Galvaro.GameEnumType;
 using Galvaro.Net;
-using LuaFramework;
 using Galvaro.SDK;
 
 namespace Galvaro

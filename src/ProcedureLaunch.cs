@@ -12,7 +12,6 @@ using UnityEngine.SceneManagement;
 using static Galvaro.GameEnumType;
 using Galvaro.Net;
 using Galvaro.SDK;
-using LuaFramework;
 
 namespace Galvaro
 {

@@ -3,7 +3,6 @@ using Galvaro.Net;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityGameFramework.Runtime;
-using LuaFramework;
 using UnityEngine.SceneManagement;
 using GameFramework.Fsm;
 using GameFramework.Procedure;
@@ -12,7 +11,6 @@ using System;
 using DG.Tweening;
 using Galvaro.SDK;
 using GameFramework;
-using GameFramework.ObjectPool;
 
 namespace Galvaro
 {

@@ -36,7 +36,7 @@ namespace Galvaro {
                 ChangeState<ProcedureSurviveBattleTollgate>(procedureOwner);
             }
             // The unload is requested on every update, both before and after loading completes.
-            SceneManager.UnloadSceneAsync(Constant.Scene.CheckVersionScene);
+            SceneManager.UnloadSceneAsync(Constant.AssetPath.CheckVersionScene);
         }
 
         private void OnAssetListLoadComplete(object sender, GameEventArgs e)

@@ -143,7 +143,7 @@ namespace Galvaro {
                || nLoginType == (int)GameEnumType.LoginType.LOGINTYPE_NORMAL)
             {
                 GameEntry.GameLogic.LoginLogic.SetLoginAccountInfo(nLoginType, (string)lcse.Param[1], (string)lcse.Param[2]);
-                GameEntry.GameLogic.ReconnectLoginLogic.CheckConnectNetAndStartLogin(true);
+                GameEntry.GameLogic.ReconnectLoginLogic.CheckConnectNetAndStartLogin(true, false);
             }
             else
             {

@@ -4,7 +4,6 @@ using GameFramework.Procedure;
 using UnityGameFramework.Runtime;
 
 using Galvaro.Net;
-using Galvaro.PropSystem;
 
 
 namespace Galvaro {

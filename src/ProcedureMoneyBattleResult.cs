@@ -1,4 +1,3 @@
-using GF_Ext;
 using static Galvaro.GameEnumType;
 using Galvaro;
 using GameFramework;

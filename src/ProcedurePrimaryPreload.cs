@@ -54,8 +54,8 @@ namespace Galvaro {
             Log.Debug("ProcedureLaunchPreload OnEnter");
             GameEntry.GameData.ContextData.IsCheckVersion = true;
             // A stored setting of "1" means muted.
-            GameEntry.Sound.Mute("Music", (GameEntry.GameData.SystemSettingData.GetGameSettingValue(Constant.SystemSetting.MusicMuted) == "1"));
-            GameEntry.Sound.Mute("Sound", (GameEntry.GameData.SystemSettingData.GetGameSettingValue(Constant.SystemSetting.SoundMuted) == "1"));
+            GameEntry.Sound.Mute("Music", (GameEntry.GameData.SystemSettingData.GetGameSettingValue(Constant.GameSettingData.MusicMuted) == "1"));
+            GameEntry.Sound.Mute("Sound", (GameEntry.GameData.SystemSettingData.GetGameSettingValue(Constant.GameSettingData.SoundMuted) == "1"));
         }
 
         protected override void OnLeave(IFsm<IProcedureManager> procedureOwner, bool isShutdown)
@@ -72,7 +72,7 @@ namespace Galvaro {
             // finishes.
             if (mAllAssetsLoadedComplete && Singleton<UIMaskController>.Instance.IsLoaded)
             {
-                SceneManager.UnloadSceneAsync(Constant.Scene.CheckVersionScene);
+                SceneManager.UnloadSceneAsync(Constant.AssetPath.CheckVersionScene);
                 procedureOwner.SetData<VarInt>(Constant.ProcedureData.NextSceneId, (int)GameEnumType.GameScene.GS_GAMELOGIN);
                 ChangeState<ProcedureChangeScene>(procedureOwner);
                 GameEntry.UI.CloseAllUIForms();
@@ -111,13 +111,13 @@ namespace Galvaro {
             GameEntry.AssetPreload.ResetAssetPreloadInfo();
 
             PreloadLocalizationList preloadLocalizationList = new PreloadLocalizationList();
-            preloadLocalizationList.AddOneAssetInfo(Constant.Game.DefaultLanguage, AssetUtility.GetDictionaryAsset(Constant.Game.DefaultLanguage));
+            preloadLocalizationList.AddOneAssetInfo(Constant.AssetPath.DefaultLocalizationFile, AssetUtility.GetDictionaryAsset(Constant.AssetPath.DefaultLocalizationFile));
             GameEntry.AssetPreload.AddAssetPreloadList(preloadLocalizationList);
 
             //加载配置文件
             PreloadConfigList preloadConfigList = new PreloadConfigList();
-            preloadConfigList.AddOneAssetInfo("GameConfig", AssetUtility.GetConfigAsset(Constant.Game.GameConfigName));
-            preloadConfigList.AddOneAssetInfo("PlatformConfig", AssetUtility.GetConfigAsset(Constant.PlatformConfig.Name));
+            preloadConfigList.AddOneAssetInfo("GameConfig", AssetUtility.GetConfigAsset(Constant.AssetPath.GameConfigFile));
+            preloadConfigList.AddOneAssetInfo("PlatformConfig", AssetUtility.GetConfigAsset(Constant.AssetPath.PlatformConfigFile));
             GameEntry.AssetPreload.AddAssetPreloadList(preloadConfigList);
 
             //加载Lua预加载资源

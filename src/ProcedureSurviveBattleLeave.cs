@@ -1,6 +1,5 @@
 using System;
 using static Galvaro.GameEnumType;
-using GF_Ext;
 using GameFramework;
 using GameFramework.Fsm;
 using GameFramework.Procedure;

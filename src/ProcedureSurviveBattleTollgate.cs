@@ -97,7 +97,7 @@ namespace Galvaro
             CommonEventArgs ne = e as CommonEventArgs;
             if (ne != null)
             {
-                string Msg = ne.Param1;
+                string Msg = ne.Param1.ToString();
                 // The serial ID is kept so that only closing this box returns to login.
                 mCommonBoxSerialID = GameEntry.UI.OpenUIForm(Constant.UIFormID.UIMessageBoxForm, new object[] { null, GameEntry.Localization.GetString("Common.KickByServer"), null });
 

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using LitJson;
 using System.Text;
-using TableDataStruct.GameConfig;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 namespace Galvaro

@@ -3,10 +3,8 @@ using GameFramework;
 using GameFramework.Task;
 using LitJson;
 using System.Text;
-using TableDataStruct.GameConfig;
 using UnityEngine;
 using UnityGameFramework.Runtime;
-using GameFramework.Task.UnityTask;
 using Galvaro.SDK;
 namespace Galvaro
 {

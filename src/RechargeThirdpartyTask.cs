@@ -1,8 +1,6 @@
 using DG.Tweening;
 using LitJson;
-using TableDataStruct.GameConfig;
 using UnityEngine;
-using UnityEngine.Android;
 using UnityEngine.UI;
 
 namespace Galvaro

@@ -1,11 +1,9 @@
 using DG.Tweening;
 using GameConfig;
 using Galvaro;
-using Galvaro.Define;
 using Galvaro.SDK;
 using LitJson;
 using System.Text;
-using TableDataStruct.GameConfig;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 namespace Galvaro

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 using UnityGameFramework.Runtime;
 using System.Collections.Generic;
 using DG.Tweening;

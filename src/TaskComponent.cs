@@ -3,7 +3,6 @@ using GameFramework;
 using GameFramework.Task;
 using UnityEngine;
 using UnityGameFramework.Runtime;
-using GameConfig.STDataTable;
 namespace Galvaro {
     public class TaskComponent : GameFrameworkComponent
     {

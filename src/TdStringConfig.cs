@@ -1,4 +1,3 @@
-using TableDataStruct.GameConfig;
 using UnityEngine;
 using UnityGameFramework.Runtime;
 namespace Galvaro

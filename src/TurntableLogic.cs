@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using UnityGameFramework.Runtime;
-using Data;
 using System;
 using DG.Tweening;
 

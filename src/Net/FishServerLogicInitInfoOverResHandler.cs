@@ -16,7 +16,7 @@ namespace Galvaro.Net
         public override void Handle(object sender, Packet packet)
         {
             // Only an event is fired, because the payload is not read here.
-            GameEntry.Event.Fire(null, CommonEventArgs.Create(LuaEventID.EVENT_LOGIC_INIT_OVER_RES));
+            GameEntry.Event.Fire(null, CommonEventArgs.Create(LuaEventID.EVENT_LOGIC_INIT_OVER_RES, null));
         }
     }
 }

@@ -116,7 +116,7 @@ namespace Galvaro.Net
                     // than false.
                     realNameData.SetRealNameInfo(realNameInfo.age, realNameInfo.popupInfo?.canClose, realNameInfo.isVerified);
 
-                    RealNameTimeInfo timeInfo = realNameInfo.timeInfo;
+                    PB.RealNameTimeInfo timeInfo = realNameInfo.timeInfo;
                     if (timeInfo != null)
                     {
                         realNameData.SetRealNameTimeInfo(timeInfo.forbidLoginBeginTime,
@@ -125,7 +125,7 @@ namespace Galvaro.Net
                             timeInfo.dailyGameTime); 
                     }
 
-                    RealNamePayInfo payInfo = realNameInfo.payInfo;
+                    PB.RealNamePayInfo payInfo = realNameInfo.payInfo;
                     if (payInfo != null)
                     {
                         realNameData.SetRealNamePayInfo(payInfo.singlePayMoneyUpperLimit,

@@ -9,6 +9,8 @@ using System.Net.Sockets;
 using System.Threading.Tasks;
 using UnityEngine;
 using UnityGameFramework.Runtime;
+using NetworkConnectedEventArgs = UnityGameFramework.Runtime.NetworkConnectedEventArgs;
+using NetworkErrorEventArgs = UnityGameFramework.Runtime.NetworkErrorEventArgs;
 
 namespace Galvaro.Net
 {

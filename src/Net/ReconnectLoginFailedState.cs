@@ -1,6 +1,7 @@
 using GameFramework.Event;
 using GameFramework.Fsm;
 using UnityGameFramework.Runtime;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro.Net
 {

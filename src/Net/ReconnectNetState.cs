@@ -3,6 +3,7 @@ using GameFramework.Event;
 using GameFramework.Fsm;
 using UnityGameFramework.Runtime;
 using Galvaro.Net.PB;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro.Net
 {

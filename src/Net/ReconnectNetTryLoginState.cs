@@ -2,6 +2,7 @@ using System;
 using GameFramework.Event;
 using GameFramework.Fsm;
 using UnityGameFramework.Runtime;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro.Net
 {

@@ -6,6 +6,7 @@ using UnityEngine;
 using UnityGameFramework.Runtime;
 using Galvaro.Net.PB;
 using System.Net.NetworkInformation;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro.Net
 {

@@ -8,6 +8,7 @@ using UnityGameFramework.Runtime;
 using Galvaro.Net.PB;
 using System.Net.NetworkInformation;
 using System.Text;
+using static Galvaro.GameEnumType;
 
 namespace Galvaro.Net
 {

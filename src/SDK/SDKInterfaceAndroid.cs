@@ -1,5 +1,4 @@
 using LitJson;
-using Message;
 using UnityGameFramework.Runtime;
 using UnityEngine;
 using System;

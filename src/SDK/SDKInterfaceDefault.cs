@@ -1,5 +1,4 @@
 using LitJson;
-using Message;
 
 namespace Galvaro.SDK
 {

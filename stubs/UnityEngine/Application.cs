@@ -19,21 +19,6 @@ namespace UnityEngine
             get { return RuntimePlatform.Android; }
         }
 
-        public static bool isEditor
-        {
-            get { return false; }
-        }
-
-        public static string version
-        {
-            get { return "1.0"; }
-        }
-
-        public static string identifier
-        {
-            get { return "com.galvaro.game"; }
-        }
-
         /// <summary>Set by Quit; the host reads it to end its frame loop (EngineLoop.Reset clears it).</summary>
         public static bool isQuitRequested { get; internal set; }
 

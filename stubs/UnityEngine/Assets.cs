@@ -47,11 +47,6 @@ namespace UnityEngine
         {
             get { return Time.frameCount > m_StartFrame; }
         }
-
-        public float progress
-        {
-            get { return isDone ? 1f : 0f; }
-        }
     }
 
     public sealed class AssetBundleCreateRequest : AsyncOperation

@@ -19,7 +19,7 @@ namespace UnityEngine
         {
             public MonoBehaviour Target;
             public MethodInfo Method;
-            public float NextTime;
+            public double NextTime;
             public float RepeatRate;
         }
 
@@ -79,7 +79,7 @@ namespace UnityEngine
         {
             foreach (GameObject go in s_GameObjects.ToArray())
             {
-                if (!go.m_Destroyed && go.transform.parent == null)
+                if (!go.m_Destroyed && ReferenceEquals(go.transform.parent, null))
                 {
                     DestroyNow(go);
                 }
@@ -191,14 +191,14 @@ namespace UnityEngine
                 return;
             }
 
-            s_Invokes.Add(new InvokeEntry { Target = target, Method = method, NextTime = Time.time + time, RepeatRate = repeatRate });
+            s_Invokes.Add(new InvokeEntry { Target = target, Method = method, NextTime = Time.s_Time + time, RepeatRate = repeatRate });
         }
 
         private static void RunInvokes()
         {
             foreach (InvokeEntry entry in s_Invokes.ToArray())
             {
-                while (entry.NextTime <= Time.time && !entry.Target.m_Destroyed)
+                while (entry.NextTime <= Time.s_Time + 1e-6 && !entry.Target.m_Destroyed)
                 {
                     try
                     {
@@ -223,15 +223,22 @@ namespace UnityEngine
 
     public sealed class Time
     {
+        internal static double s_Time;
+        private static double s_UnscaledTime;
+
         public static float deltaTime { get; private set; }
 
-        public static float time { get; private set; }
+        public static float time
+        {
+            get { return (float)s_Time; }
+        }
 
         public static float unscaledDeltaTime { get; private set; }
 
-        public static float unscaledTime { get; private set; }
-
-        public static float realtimeSinceStartup { get; private set; }
+        public static float unscaledTime
+        {
+            get { return (float)s_UnscaledTime; }
+        }
 
         public static int frameCount { get; private set; }
 
@@ -240,9 +247,8 @@ namespace UnityEngine
             frameCount++;
             deltaTime = deltaSeconds;
             unscaledDeltaTime = deltaSeconds;
-            time += deltaSeconds;
-            unscaledTime += deltaSeconds;
-            realtimeSinceStartup += deltaSeconds;
+            s_Time += deltaSeconds;
+            s_UnscaledTime += deltaSeconds;
         }
 
         internal static void Reset()
@@ -250,9 +256,8 @@ namespace UnityEngine
             frameCount = 0;
             deltaTime = 0f;
             unscaledDeltaTime = 0f;
-            time = 0f;
-            unscaledTime = 0f;
-            realtimeSinceStartup = 0f;
+            s_Time = 0.0;
+            s_UnscaledTime = 0.0;
         }
     }
 

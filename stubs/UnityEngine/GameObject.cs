@@ -24,18 +24,6 @@ namespace UnityEngine
         {
         }
 
-        public GameObject(string name, params Type[] components)
-            : this(name, Array.IndexOf(components, typeof(RectTransform)) >= 0)
-        {
-            foreach (Type type in components)
-            {
-                if (type != typeof(Transform) && type != typeof(RectTransform))
-                {
-                    AddComponent(type);
-                }
-            }
-        }
-
         internal GameObject(string name, bool rectTransform)
         {
             this.name = name;
@@ -74,13 +62,8 @@ namespace UnityEngine
                 }
 
                 Transform parent = m_Transform.parent;
-                return parent == null || parent.gameObject.activeInHierarchy;
+                return ReferenceEquals(parent, null) || parent.gameObject.activeInHierarchy;
             }
-        }
-
-        public bool CompareTag(string tag)
-        {
-            return this.tag == tag;
         }
 
         public void SetActive(bool value)
@@ -224,26 +207,15 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponents<T>()
-        {
-            List<T> result = new List<T>();
-            CollectComponents(typeof(T), result, false, true);
-            return result.ToArray();
-        }
-
+        /// <summary>The first component of type T on this active object or its active descendants.</summary>
         public T GetComponentInChildren<T>()
         {
-            return GetComponentInChildren<T>(false);
+            return (T)(object)GetComponentInChildren(typeof(T));
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive)
+        private Component GetComponentInChildren(Type type)
         {
-            return (T)(object)GetComponentInChildren(typeof(T), includeInactive);
-        }
-
-        public Component GetComponentInChildren(Type type, bool includeInactive)
-        {
-            if (!includeInactive && !activeInHierarchy)
+            if (!activeInHierarchy)
             {
                 return null;
             }
@@ -256,7 +228,7 @@ namespace UnityEngine
 
             for (int i = 0; i < m_Transform.childCount; i++)
             {
-                Component found = m_Transform.GetChild(i).gameObject.GetComponentInChildren(type, includeInactive);
+                Component found = m_Transform.GetChild(i).gameObject.GetComponentInChildren(type);
                 if (found != null)
                 {
                     return found;
@@ -266,41 +238,32 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>The components of type T on this active object and its active descendants.</summary>
         public T[] GetComponentsInChildren<T>()
         {
-            return GetComponentsInChildren<T>(false);
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
-        {
             List<T> result = new List<T>();
-            CollectComponents(typeof(T), result, includeInactive, false);
+            CollectComponents(result);
             return result.ToArray();
         }
 
-        private void CollectComponents<T>(Type type, List<T> result, bool includeInactive, bool selfOnly)
+        private void CollectComponents<T>(List<T> result)
         {
-            if (!selfOnly && !includeInactive && !activeInHierarchy)
+            if (!activeInHierarchy)
             {
                 return;
             }
 
             foreach (Component component in m_Components)
             {
-                if (type.IsInstanceOfType(component) && !component.m_Destroyed)
+                if (component is T match && !component.m_Destroyed)
                 {
-                    result.Add((T)(object)component);
+                    result.Add(match);
                 }
-            }
-
-            if (selfOnly)
-            {
-                return;
             }
 
             for (int i = 0; i < m_Transform.childCount; i++)
             {
-                m_Transform.GetChild(i).gameObject.CollectComponents(type, result, includeInactive, false);
+                m_Transform.GetChild(i).gameObject.CollectComponents(result);
             }
         }
 
@@ -323,6 +286,12 @@ namespace UnityEngine
             return default(T);
         }
 
+        /// <summary>The active objects with this tag.</summary>
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            return EngineLoop.s_GameObjects.FindAll(go => go.tag == tag && go.activeInHierarchy).ToArray();
+        }
+
         /// <summary>Finds an active object by name, or by a path from a root object ("Root/Child/Leaf").</summary>
         public static GameObject Find(string name)
         {
@@ -338,7 +307,7 @@ namespace UnityEngine
                 string rootName = slash < 0 ? path : path.Substring(0, slash);
                 foreach (GameObject go in EngineLoop.s_GameObjects)
                 {
-                    if (go.m_Destroyed || go.m_Transform.parent != null || go.name != rootName)
+                    if (go.m_Destroyed || !ReferenceEquals(go.m_Transform.parent, null) || go.name != rootName)
                     {
                         continue;
                     }
@@ -379,20 +348,14 @@ namespace UnityEngine
             get { return m_GameObject?.transform; }
         }
 
-        public string tag
-        {
-            get { return m_GameObject.tag; }
-            set { m_GameObject.tag = value; }
-        }
-
         internal override string GetName()
         {
-            return m_GameObject != null ? m_GameObject.name : base.GetName();
+            return !ReferenceEquals(m_GameObject, null) ? m_GameObject.name : base.GetName();
         }
 
         internal override void SetName(string value)
         {
-            if (m_GameObject != null)
+            if (!ReferenceEquals(m_GameObject, null))
             {
                 m_GameObject.name = value;
             }
@@ -407,24 +370,9 @@ namespace UnityEngine
         {
         }
 
-        public bool CompareTag(string tag)
-        {
-            return m_GameObject.CompareTag(tag);
-        }
-
         public T GetComponent<T>()
         {
             return m_GameObject.GetComponent<T>();
-        }
-
-        public Component GetComponent(Type type)
-        {
-            return m_GameObject.GetComponent(type);
-        }
-
-        public T[] GetComponents<T>()
-        {
-            return m_GameObject.GetComponents<T>();
         }
 
         public T GetComponentInChildren<T>()
@@ -432,19 +380,9 @@ namespace UnityEngine
             return m_GameObject.GetComponentInChildren<T>();
         }
 
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            return m_GameObject.GetComponentInChildren<T>(includeInactive);
-        }
-
         public T[] GetComponentsInChildren<T>()
         {
             return m_GameObject.GetComponentsInChildren<T>();
-        }
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
-        {
-            return m_GameObject.GetComponentsInChildren<T>(includeInactive);
         }
 
         public T GetComponentInParent<T>()
@@ -455,7 +393,7 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
-        private bool m_Enabled = true;
+        internal bool m_Enabled = true;
 
         public bool enabled
         {
@@ -474,16 +412,16 @@ namespace UnityEngine
                 }
 
                 m_Enabled = value;
-                if (behaviour != null && value && m_GameObject != null && m_GameObject.activeInHierarchy && !m_GameObject.m_Constructing)
+                if (behaviour != null && value && !ReferenceEquals(m_GameObject, null) && m_GameObject.activeInHierarchy && !m_GameObject.m_Constructing)
                 {
                     behaviour.ActivateInternal();
                 }
             }
         }
 
-        public bool isActiveAndEnabled
+        internal bool isActiveAndEnabled
         {
-            get { return m_Enabled && !m_Destroyed && m_GameObject != null && m_GameObject.activeInHierarchy; }
+            get { return m_Enabled && !m_Destroyed && !ReferenceEquals(m_GameObject, null) && m_GameObject.activeInHierarchy; }
         }
     }
 

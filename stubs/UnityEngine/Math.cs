@@ -32,12 +32,12 @@ namespace UnityEngine
             get { return x * x + y * y; }
         }
 
-        public float magnitude
+        internal float magnitude
         {
             get { return (float)Math.Sqrt(sqrMagnitude); }
         }
 
-        public static Vector2 Scale(Vector2 a, Vector2 b)
+        internal static Vector2 Scale(Vector2 a, Vector2 b)
         {
             return new Vector2(a.x * b.x, a.y * b.y);
         }
@@ -173,7 +173,7 @@ namespace UnityEngine
             get { return new Vector3(1f, 0f, 0f); }
         }
 
-        public static Vector3 forward
+        internal static Vector3 forward
         {
             get { return new Vector3(0f, 0f, 1f); }
         }
@@ -183,7 +183,7 @@ namespace UnityEngine
             get { return x * x + y * y + z * z; }
         }
 
-        public float magnitude
+        internal float magnitude
         {
             get { return (float)Math.Sqrt(sqrMagnitude); }
         }
@@ -200,28 +200,14 @@ namespace UnityEngine
             return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
         }
 
-        public static float Dot(Vector3 a, Vector3 b)
-        {
-            return a.x * b.x + a.y * b.y + a.z * b.z;
-        }
-
-        public static Vector3 Cross(Vector3 a, Vector3 b)
+        internal static Vector3 Cross(Vector3 a, Vector3 b)
         {
             return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
         }
 
-        public static float Distance(Vector3 a, Vector3 b)
-        {
-            return (a - b).magnitude;
-        }
-
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
-            return LerpUnclamped(a, b, Mathf.Clamp01(t));
-        }
-
-        public static Vector3 LerpUnclamped(Vector3 a, Vector3 b, float t)
-        {
+            t = Mathf.Clamp01(t);
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
 
@@ -317,7 +303,7 @@ namespace UnityEngine
             return Euler(euler.x, euler.y, euler.z);
         }
 
-        public static Quaternion AngleAxis(float angle, Vector3 axis)
+        internal static Quaternion AngleAxis(float angle, Vector3 axis)
         {
             float length = axis.magnitude;
             if (length < 1e-6f)
@@ -330,7 +316,7 @@ namespace UnityEngine
             return new Quaternion(axis.x * s, axis.y * s, axis.z * s, (float)Math.Cos(half));
         }
 
-        public static Quaternion Inverse(Quaternion rotation)
+        internal static Quaternion Inverse(Quaternion rotation)
         {
             float norm = rotation.x * rotation.x + rotation.y * rotation.y + rotation.z * rotation.z + rotation.w * rotation.w;
             if (norm == 0f)
@@ -341,7 +327,7 @@ namespace UnityEngine
             return new Quaternion(-rotation.x / norm, -rotation.y / norm, -rotation.z / norm, rotation.w / norm);
         }
 
-        public static float Dot(Quaternion a, Quaternion b)
+        internal static float Dot(Quaternion a, Quaternion b)
         {
             return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
         }
@@ -458,17 +444,7 @@ namespace UnityEngine
             return Math.Abs(f);
         }
 
-        public static int Abs(int value)
-        {
-            return Math.Abs(value);
-        }
-
         public static int Min(int a, int b)
-        {
-            return a < b ? a : b;
-        }
-
-        public static float Min(float a, float b)
         {
             return a < b ? a : b;
         }
@@ -503,14 +479,9 @@ namespace UnityEngine
             return value > max ? max : value;
         }
 
-        public static float Clamp01(float value)
+        internal static float Clamp01(float value)
         {
             return Clamp(value, 0f, 1f);
-        }
-
-        public static float Lerp(float a, float b, float t)
-        {
-            return a + (b - a) * Clamp01(t);
         }
 
         public static float Sign(float f)
@@ -539,24 +510,9 @@ namespace UnityEngine
             this.a = a;
         }
 
-        public Color(float r, float g, float b)
-            : this(r, g, b, 1f)
-        {
-        }
-
-        public static Color white
+        internal static Color white
         {
             get { return new Color(1f, 1f, 1f, 1f); }
-        }
-
-        public static Color Lerp(Color a, Color b, float t)
-        {
-            return LerpUnclamped(a, b, Mathf.Clamp01(t));
-        }
-
-        public static Color LerpUnclamped(Color a, Color b, float t)
-        {
-            return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
         }
 
         public static bool operator ==(Color lhs, Color rhs)
@@ -642,39 +598,28 @@ namespace UnityEngine
             return minInclusive;
         }
 
-        /// <summary>A float in [minInclusive, maxInclusive].</summary>
-        public static float Range(float minInclusive, float maxInclusive)
-        {
-            return minInclusive + (maxInclusive - minInclusive) * value;
-        }
-
-        public static float value
-        {
-            get { return (float)(s_Random.Next(0, 16777217) / 16777216.0); }
-        }
     }
 
     public struct Keyframe
     {
+        private readonly float m_Time;
+        private readonly float m_Value;
+
         public Keyframe(float time, float value)
         {
-            this.time = time;
-            this.value = value;
+            m_Time = time;
+            m_Value = value;
         }
-
-        public float time { get; set; }
-
-        public float value { get; set; }
     }
 
     /// <summary>Holds its keys; nothing in the game evaluates it.</summary>
     public class AnimationCurve
     {
+        private readonly Keyframe[] m_Keys;
+
         public AnimationCurve(params Keyframe[] keys)
         {
-            this.keys = keys ?? new Keyframe[0];
+            m_Keys = keys;
         }
-
-        public Keyframe[] keys { get; set; }
     }
 }

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -32,7 +33,7 @@ namespace UnityEngine
             m_Name = value;
         }
 
-        public int GetInstanceID()
+        internal int GetInstanceID()
         {
             return m_InstanceId;
         }
@@ -103,30 +104,9 @@ namespace UnityEngine
             EngineLoop.s_PendingDestroy.Add(obj);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            if (IsNull(obj))
-            {
-                return;
-            }
-
-            if (obj is Transform)
-            {
-                Debug.LogError("Destroying the transform component is not permitted; destroy the GameObject instead.");
-                return;
-            }
-
-            EngineLoop.DestroyNow(obj);
-        }
-
         /// <summary>Scenes are never unloaded by the stand-in, so every object already survives.</summary>
         public static void DontDestroyOnLoad(Object target)
         {
-        }
-
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            return Instantiate(original, null);
         }
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object
@@ -168,28 +148,27 @@ namespace UnityEngine
             m_DestroyPending = false;
         }
 
-        /// <summary>Copies a hierarchy the way Instantiate does: components are member-wise copies whose
-        /// references into the copied hierarchy are pointed at the copies.</summary>
+        /// <summary>Copies a hierarchy the way Instantiate does: engine components are copied whole; the
+        /// game's components are new instances that get the serialized fields (public or [SerializeField])
+        /// of the original, deep-copied, with references into the copied hierarchy pointed at the copies.</summary>
         private static class GameObjectCloner
         {
+            private const BindingFlags DeclaredFields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
             public static GameObject Clone(GameObject source, Transform parent)
             {
                 Dictionary<Object, Object> map = new Dictionary<Object, Object>();
                 List<GameObject> created = new List<GameObject>();
                 GameObject root = CopyTree(source, parent, map, created);
                 root.name = source.name + "(Clone)";
-                foreach (GameObject go in created)
+                foreach (KeyValuePair<Object, Object> pair in map)
                 {
-                    foreach (Component component in go.m_Components)
+                    if (pair.Key is Component && !IsEngineType(pair.Key.GetType()))
                     {
-                        RemapFields(component, map);
+                        CopySerializedFields(pair.Key, pair.Value, pair.Key.GetType(), map, 0);
                     }
                 }
 
-                root.transform.localPosition = source.transform.localPosition;
-                root.transform.localRotation = source.transform.localRotation;
-                root.transform.localScale = source.transform.localScale;
-                root.m_ActiveSelf = source.m_ActiveSelf;
                 foreach (GameObject go in created)
                 {
                     go.m_Constructing = false;
@@ -213,12 +192,12 @@ namespace UnityEngine
                 created.Add(copy);
                 map[source] = copy;
                 map[source.transform] = copy.transform;
-                copy.transform.CopyLocalFrom(source.transform);
                 if (parent != null)
                 {
                     copy.transform.SetParent(parent, false);
                 }
 
+                copy.transform.CopyLocalFrom(source.transform);
                 foreach (Component component in source.m_Components)
                 {
                     if (component is Transform)
@@ -226,8 +205,22 @@ namespace UnityEngine
                         continue;
                     }
 
-                    Component componentCopy = (Component)component.CloneObject();
-                    componentCopy.ResetEngineState();
+                    Component componentCopy;
+                    if (IsEngineType(component.GetType()))
+                    {
+                        componentCopy = (Component)component.CloneObject();
+                        componentCopy.ResetEngineState();
+                    }
+                    else
+                    {
+                        componentCopy = (Component)Activator.CreateInstance(component.GetType(), true);
+                        Behaviour behaviour = component as Behaviour;
+                        if (behaviour != null)
+                        {
+                            ((Behaviour)componentCopy).m_Enabled = behaviour.m_Enabled;
+                        }
+                    }
+
                     componentCopy.m_GameObject = copy;
                     copy.m_Components.Add(componentCopy);
                     map[component] = componentCopy;
@@ -241,62 +234,95 @@ namespace UnityEngine
                 return copy;
             }
 
-            private static void RemapFields(Component component, Dictionary<Object, Object> map)
+            private static bool IsEngineType(Type type)
             {
-                if (component is Transform)
+                return type.Assembly == typeof(Object).Assembly;
+            }
+
+            private static void CopySerializedFields(object source, object target, Type type, Dictionary<Object, Object> map, int depth)
+            {
+                for (Type current = type; current != null && !IsEngineType(current) && current != typeof(object); current = current.BaseType)
                 {
-                    return;
-                }
-
-                for (Type type = component.GetType(); type != null && type != typeof(Component); type = type.BaseType)
-                {
-                    if (type.Assembly == typeof(Object).Assembly)
+                    foreach (FieldInfo field in current.GetFields(DeclaredFields))
                     {
-                        continue;
-                    }
-
-                    foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    {
-                        object value = field.GetValue(component);
-                        Object reference = value as Object;
-                        if (!ReferenceEquals(reference, null))
+                        if (!field.IsInitOnly && !field.IsDefined(typeof(NonSerializedAttribute), false) && (field.IsPublic || field.IsDefined(typeof(SerializeField), false))
+                            && IsSerializable(field.FieldType))
                         {
-                            Object mapped;
-                            if (map.TryGetValue(reference, out mapped))
-                            {
-                                field.SetValue(component, mapped);
-                            }
-                        }
-                        else if (value is Array array && typeof(Object).IsAssignableFrom(field.FieldType.GetElementType()))
-                        {
-                            Array arrayCopy = (Array)array.Clone();
-                            for (int i = 0; i < arrayCopy.Length; i++)
-                            {
-                                Object element = arrayCopy.GetValue(i) as Object;
-                                Object mapped;
-                                if (!ReferenceEquals(element, null) && map.TryGetValue(element, out mapped))
-                                {
-                                    arrayCopy.SetValue(mapped, i);
-                                }
-                            }
-
-                            field.SetValue(component, arrayCopy);
-                        }
-                        else if (value is IList list && !(value is Array) && field.FieldType.IsGenericType
-                            && typeof(Object).IsAssignableFrom(field.FieldType.GetGenericArguments()[0]))
-                        {
-                            IList listCopy = (IList)Activator.CreateInstance(value.GetType());
-                            foreach (object element in list)
-                            {
-                                Object mapped;
-                                Object elementObject = element as Object;
-                                listCopy.Add(!ReferenceEquals(elementObject, null) && map.TryGetValue(elementObject, out mapped) ? mapped : element);
-                            }
-
-                            field.SetValue(component, listCopy);
+                            field.SetValue(target, CopyValue(field.GetValue(source), map, depth));
                         }
                     }
                 }
+            }
+
+            private static bool IsSerializable(Type type)
+            {
+                if (type.IsPrimitive || type.IsEnum || type == typeof(string) || typeof(Object).IsAssignableFrom(type) || (type.IsValueType && IsEngineType(type)))
+                {
+                    return true;
+                }
+
+                if (type.IsArray)
+                {
+                    return type.GetArrayRank() == 1 && IsSerializable(type.GetElementType());
+                }
+
+                if (type.IsGenericType)
+                {
+                    return type.GetGenericTypeDefinition() == typeof(List<>) && IsSerializable(type.GetGenericArguments()[0]);
+                }
+
+                return type.IsDefined(typeof(SerializableAttribute), false) && !type.IsAbstract && !typeof(Delegate).IsAssignableFrom(type);
+            }
+
+            private static object CopyValue(object value, Dictionary<Object, Object> map, int depth)
+            {
+                Object reference = value as Object;
+                if (!ReferenceEquals(reference, null))
+                {
+                    Object mapped;
+                    return map.TryGetValue(reference, out mapped) ? mapped : reference;
+                }
+
+                if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum || depth > 10)
+                {
+                    return value;
+                }
+
+                Array array = value as Array;
+                if (array != null)
+                {
+                    Array arrayCopy = Array.CreateInstance(array.GetType().GetElementType(), array.Length);
+                    for (int i = 0; i < array.Length; i++)
+                    {
+                        arrayCopy.SetValue(CopyValue(array.GetValue(i), map, depth + 1), i);
+                    }
+
+                    return arrayCopy;
+                }
+
+                IList list = value as IList;
+                if (list != null)
+                {
+                    IList listCopy = (IList)Activator.CreateInstance(value.GetType());
+                    foreach (object element in list)
+                    {
+                        listCopy.Add(CopyValue(element, map, depth + 1));
+                    }
+
+                    return listCopy;
+                }
+
+                if (IsEngineType(value.GetType()))
+                {
+                    return value;
+                }
+
+                Type type = value.GetType();
+                object copy = type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null
+                    ? RuntimeHelpers.GetUninitializedObject(type)
+                    : Activator.CreateInstance(type, true);
+                CopySerializedFields(value, copy, type, map, depth + 1);
+                return copy;
             }
         }
     }

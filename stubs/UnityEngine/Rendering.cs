@@ -31,11 +31,11 @@ namespace UnityEngine
         }
 
         /// <summary>Half the visible height in world units.</summary>
-        public float orthographicSize { get; set; } = Screen.height * 0.5f;
+        internal float orthographicSize { get; set; } = Screen.height * 0.5f;
 
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 
-        public float aspect
+        internal float aspect
         {
             get { return Screen.width / (float)Screen.height; }
         }

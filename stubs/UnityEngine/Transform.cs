@@ -4,12 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space
-    {
-        World = 0,
-        Self = 1,
-    }
-
     public class Transform : Component
     {
         private Vector3 m_LocalPosition = Vector3.zero;
@@ -25,7 +19,6 @@ namespace UnityEngine
         public Transform parent
         {
             get { return m_Parent; }
-            set { SetParent(value, true); }
         }
 
         public int childCount
@@ -38,11 +31,11 @@ namespace UnityEngine
             return m_Children[index];
         }
 
-        public bool IsChildOf(Transform parent)
+        internal bool IsChildOf(Transform parent)
         {
-            for (Transform current = this; current != null; current = current.m_Parent)
+            for (Transform current = this; !ReferenceEquals(current, null); current = current.m_Parent)
             {
-                if (current == parent)
+                if (ReferenceEquals(current, parent))
                 {
                     return true;
                 }
@@ -78,7 +71,7 @@ namespace UnityEngine
             Quaternion worldRotation = rotation;
             Vector3 worldScale = lossyScale;
             bool wasActive = gameObject.activeInHierarchy;
-            if (m_Parent != null)
+            if (!ReferenceEquals(m_Parent, null))
             {
                 m_Parent.m_Children.Remove(this);
             }
@@ -110,7 +103,7 @@ namespace UnityEngine
 
         internal void DetachFromParent()
         {
-            if (m_Parent != null)
+            if (!ReferenceEquals(m_Parent, null))
             {
                 m_Parent.m_Children.Remove(this);
                 m_Parent = null;
@@ -122,7 +115,7 @@ namespace UnityEngine
         {
             replacement.CopyLocalFrom(this);
             replacement.m_Parent = m_Parent;
-            if (m_Parent != null)
+            if (!ReferenceEquals(m_Parent, null))
             {
                 m_Parent.m_Children[m_Parent.m_Children.IndexOf(this)] = replacement;
             }
@@ -205,33 +198,21 @@ namespace UnityEngine
             set { m_LocalScale = value; }
         }
 
-        public Vector3 localEulerAngles
-        {
-            get { return m_LocalRotation.eulerAngles; }
-            set { m_LocalRotation = Quaternion.Euler(value); }
-        }
-
         public Vector3 position
         {
-            get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
-            set { m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
+            get { return ReferenceEquals(m_Parent, null) ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
+            set { m_LocalPosition = ReferenceEquals(m_Parent, null) ? value : m_Parent.InverseTransformPoint(value); }
         }
 
         public Quaternion rotation
         {
-            get { return m_Parent == null ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
-            set { localRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
+            get { return ReferenceEquals(m_Parent, null) ? m_LocalRotation : m_Parent.rotation * m_LocalRotation; }
+            set { localRotation = ReferenceEquals(m_Parent, null) ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
         }
 
-        public Vector3 eulerAngles
+        internal Vector3 lossyScale
         {
-            get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value); }
-        }
-
-        public Vector3 lossyScale
-        {
-            get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
+            get { return ReferenceEquals(m_Parent, null) ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
         }
 
         public Vector3 up
@@ -239,14 +220,10 @@ namespace UnityEngine
             get { return rotation * Vector3.up; }
         }
 
-        public Vector3 right
+        /// <summary>Moves along the transform's own axes.</summary>
+        public void Translate(Vector3 translation)
         {
-            get { return rotation * Vector3.right; }
-        }
-
-        public Vector3 forward
-        {
-            get { return rotation * Vector3.forward; }
+            position += rotation * translation;
         }
 
         public void SetPositionAndRotation(Vector3 position, Quaternion rotation)
@@ -256,34 +233,18 @@ namespace UnityEngine
         }
 
         /// <summary>Local point to world point through this transform and its parents.</summary>
-        public Vector3 TransformPoint(Vector3 position)
+        internal Vector3 TransformPoint(Vector3 position)
         {
             Vector3 inParent = m_LocalPosition + m_LocalRotation * Vector3.Scale(m_LocalScale, position);
-            return m_Parent == null ? inParent : m_Parent.TransformPoint(inParent);
+            return ReferenceEquals(m_Parent, null) ? inParent : m_Parent.TransformPoint(inParent);
         }
 
-        public Vector3 InverseTransformPoint(Vector3 position)
+        internal Vector3 InverseTransformPoint(Vector3 position)
         {
-            Vector3 inParent = m_Parent == null ? position : m_Parent.InverseTransformPoint(position);
+            Vector3 inParent = ReferenceEquals(m_Parent, null) ? position : m_Parent.InverseTransformPoint(position);
             Vector3 unrotated = Quaternion.Inverse(m_LocalRotation) * (inParent - m_LocalPosition);
             return new Vector3(SafeDivide(unrotated.x, m_LocalScale.x), SafeDivide(unrotated.y, m_LocalScale.y), SafeDivide(unrotated.z, m_LocalScale.z));
         }
-
-        public Vector3 TransformDirection(Vector3 direction)
-        {
-            return rotation * direction;
-        }
-
-        public void Translate(Vector3 translation)
-        {
-            Translate(translation, Space.Self);
-        }
-
-        public void Translate(Vector3 translation, Space relativeTo)
-        {
-            position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
-        }
-
     }
 
     /// <summary>UI layout data, kept plain: offsets follow Unity's relation to the anchored position,
@@ -296,11 +257,11 @@ namespace UnityEngine
 
         public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
 
-        public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
+        internal Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
 
         public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
 
-        public Vector2 anchoredPosition
+        internal Vector2 anchoredPosition
         {
             get { return m_AnchoredPosition; }
             set

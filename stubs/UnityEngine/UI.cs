@@ -1,27 +1,16 @@
 // Stand-in for the Unity engine: the uGUI widgets src touches (UnityEngine.UI), UnityEvent / UnityAction
 // (UnityEngine.Events) and the EventSystem (UnityEngine.EventSystems). Nothing is drawn and no pointer
-// exists; widgets keep their values and events call their listeners when invoked.
-using System.Collections.Generic;
+// exists; widgets keep their values.
 
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
 
+    /// <summary>No pointer exists, so nothing ever raises the event; listeners are not kept.</summary>
     public class UnityEvent
     {
-        private readonly List<UnityAction> m_Listeners = new List<UnityAction>();
-
         public void AddListener(UnityAction call)
         {
-            m_Listeners.Add(call);
-        }
-
-        public void Invoke()
-        {
-            foreach (UnityAction listener in m_Listeners.ToArray())
-            {
-                listener();
-            }
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Galvaro.Net.PB
     public class GetStateUpdateInfoResponse : FishingMsgDataBase
     {
 
-        override public void RegisterToChannelHelper(Galvaro.NetworkChannelHelper channelHelper)
+        override public void RegisterToChannelHelper(Galvaro.Net.NetworkChannelHelper channelHelper)
         {
             // Maps packet id 20624 to this type so the channel helper can decode incoming packets
             // with that id into it.

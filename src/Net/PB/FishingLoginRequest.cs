@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using NetFishingMessage;
 namespace Galvaro.Net.PB
 {
     /// <summary>

@@ -14,11 +14,11 @@ namespace Galvaro.Net.PB
         public uint CommandID { 
             get
             {
-                // Zero means unset, so this falls back to the base Id. It consults base.Id, not a
-                // subclass override.
+                // Zero means unset, so this falls back to Id, the fixed number a concrete packet
+                // overrides it with.
                 if(nCommandID == 0)
                 {
-                   return (uint)base.Id;
+                   return (uint)Id;
                 }
                 return nCommandID;
             }
@@ -28,7 +28,7 @@ namespace Galvaro.Net.PB
             }
         }
 
-        public virtual void RegisterToChannelHelper(Galvaro.NetworkChannelHelper channelHelper)
+        public virtual void RegisterToChannelHelper(Galvaro.Net.NetworkChannelHelper channelHelper)
         {
             
         }

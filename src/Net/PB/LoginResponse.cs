@@ -7,7 +7,7 @@ namespace Galvaro.Net.PB
   /// with default value" stay distinguishable.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract]
-  public class LoginResponse : global::FishingMsgDataBase
+  public class LoginResponse : FishingMsgDataBase
   {
     /// <summary>
     /// Plain int rather than int? because tag 1 is required and is always written, even when it is

@@ -16,7 +16,7 @@ namespace UnityGameFramework.Runtime
     {
         private static readonly string[] TextExtensions = { ".bytes", ".txt", ".json", ".xml", ".lua", ".csv" };
 
-        private readonly List<Action> m_Pending = new List<Action>();
+        private readonly Queue<Action> m_Pending = new Queue<Action>();
         private DefaultResourceHelper m_ResourceHelper;
         private string m_CurrentVariant;
 
@@ -59,11 +59,10 @@ namespace UnityGameFramework.Runtime
 
         private void Update()
         {
-            Action[] pending = m_Pending.ToArray();
-            m_Pending.Clear();
-            foreach (Action action in pending)
+            // Loads asked for meanwhile wait for the next update.
+            for (int count = m_Pending.Count; count > 0; count--)
             {
-                action();
+                m_Pending.Dequeue()();
             }
         }
 
@@ -74,7 +73,7 @@ namespace UnityGameFramework.Runtime
                 throw new GameFrameworkException("Init resources complete callback is invalid.");
             }
 
-            m_Pending.Add(() => initResourcesCompleteCallback());
+            m_Pending.Enqueue(() => initResourcesCompleteCallback());
         }
 
         public void SetCurrentVariant(string currentVariant)
@@ -108,7 +107,7 @@ namespace UnityGameFramework.Runtime
             }
 
             float startTime = Time.time;
-            m_Pending.Add(() => AnswerLoad(assetName, assetType, loadAssetCallbacks, userData, startTime));
+            m_Pending.Enqueue(() => AnswerLoad(assetName, assetType, loadAssetCallbacks, userData, startTime));
         }
 
         /// <summary>

@@ -1,0 +1,56 @@
+// Stand-in for the Game Framework's Unity layer: the UI events src subscribes to.
+using GameFramework;
+using GameFramework.Event;
+
+namespace UnityGameFramework.Runtime
+{
+    public sealed class OpenUIFormSuccessEventArgs : GameEventArgs
+    {
+        public static readonly int EventId = typeof(OpenUIFormSuccessEventArgs).GetHashCode();
+
+        public override int Id => EventId;
+
+        public UIForm UIForm { get; private set; }
+
+        public object UserData { get; private set; }
+
+        internal static OpenUIFormSuccessEventArgs Create(UIForm uiForm, object userData)
+        {
+            OpenUIFormSuccessEventArgs e = ReferencePool.Acquire<OpenUIFormSuccessEventArgs>();
+            e.UIForm = uiForm;
+            e.UserData = userData;
+            return e;
+        }
+
+        public override void Clear()
+        {
+            UIForm = null;
+            UserData = null;
+        }
+    }
+
+    public sealed class CloseUIFormCompleteEventArgs : GameEventArgs
+    {
+        public static readonly int EventId = typeof(CloseUIFormCompleteEventArgs).GetHashCode();
+
+        public override int Id => EventId;
+
+        public int SerialId { get; private set; }
+
+        public object UserData { get; private set; }
+
+        internal static CloseUIFormCompleteEventArgs Create(int serialId, object userData)
+        {
+            CloseUIFormCompleteEventArgs e = ReferencePool.Acquire<CloseUIFormCompleteEventArgs>();
+            e.SerialId = serialId;
+            e.UserData = userData;
+            return e;
+        }
+
+        public override void Clear()
+        {
+            SerialId = 0;
+            UserData = null;
+        }
+    }
+}

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: Application (an Android phone with its folders under ./AppData), Debug
+// Stand-in for the Unity engine: Application (an Android phone: the shipped files are the project's Assets/
+// folder, as in the editor; the writable folders are under ./AppData), Debug
 // (the console), Screen (the 720x1440 design size), QualitySettings, Input (no input at all) and the
 // inspector attributes.
 using System;
@@ -27,9 +28,10 @@ namespace UnityEngine
             isQuitRequested = true;
         }
 
+        /// <summary>The project's Assets folder (EngineLoop.ProjectFolder/Assets), read-only.</summary>
         public static string dataPath
         {
-            get { return Folder("Data"); }
+            get { return Path.Combine(EngineLoop.ProjectFolder, "Assets").Replace('\\', '/'); }
         }
 
         public static string persistentDataPath
@@ -37,9 +39,10 @@ namespace UnityEngine
             get { return Folder("Persistent"); }
         }
 
+        /// <summary>Assets/StreamingAssets of the project, as in the editor.</summary>
         public static string streamingAssetsPath
         {
-            get { return Folder("StreamingAssets"); }
+            get { return dataPath + "/StreamingAssets"; }
         }
 
         public static string temporaryCachePath

@@ -15,6 +15,10 @@ namespace UnityEngine
         internal static readonly List<Object> s_PendingDestroy = new List<Object>();
         private static readonly List<InvokeEntry> s_Invokes = new List<InvokeEntry>();
 
+        /// <summary>The folder holding the project's Assets/ folder, where the shipped files are read
+        /// (Application.dataPath); the current directory unless the host sets it.</summary>
+        public static string ProjectFolder { get; set; } = System.IO.Directory.GetCurrentDirectory();
+
         private sealed class InvokeEntry
         {
             public MonoBehaviour Target;
@@ -28,6 +32,7 @@ namespace UnityEngine
         public static void Tick(float deltaSeconds)
         {
             Time.Advance(deltaSeconds);
+            AndroidPlatformSdk.DeliverMessages();
 
             MonoBehaviour[] starting = s_PendingStart.ToArray();
             s_PendingStart.Clear();
@@ -74,7 +79,7 @@ namespace UnityEngine
         }
 
         /// <summary>Destroys every object at once (OnDisable/OnDestroy are sent) and resets Time, the
-        /// pending work and Application.isQuitRequested: a fresh, empty scene.</summary>
+        /// pending work, the loaded scenes and Application.isQuitRequested: a fresh, empty scene.</summary>
         public static void Reset()
         {
             foreach (GameObject go in s_GameObjects.ToArray())
@@ -91,7 +96,9 @@ namespace UnityEngine
             s_PendingDestroy.Clear();
             s_Invokes.Clear();
             Physics2D.Clear();
+            SceneManagement.SceneManager.Clear();
             Time.Reset();
+            AndroidPlatformSdk.Reset();
             Application.isQuitRequested = false;
         }
 

@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine: scenes (UnityEngine.SceneManagement) and sprite atlases
-// (UnityEngine.U2D). Scenes are not written, so a scene loads empty; an atlas answers blank sprites.
+// (UnityEngine.U2D). Scenes are not written, so a scene loads empty, plus the views that ship for it: the
+// view files (ViewFile) in the folder named after the scene under Assets/; an atlas answers blank sprites.
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine.SceneManagement
 {
@@ -13,17 +15,42 @@ namespace UnityEngine.SceneManagement
     public sealed class SceneManager
     {
         private static readonly List<string> s_LoadedScenes = new List<string>();
+        private static readonly Dictionary<string, List<GameObject>> s_SceneViews = new Dictionary<string, List<GameObject>>();
 
-        /// <summary>Loads the scene (empty) by name or path; done at the next frame.</summary>
+        /// <summary>Loads the scene (its shipped views only) by name or path; done at the next frame.</summary>
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
             if (mode == LoadSceneMode.Single)
             {
-                s_LoadedScenes.Clear();
+                foreach (string loaded in s_LoadedScenes.ToArray())
+                {
+                    UnloadSceneAsync(loaded);
+                }
             }
 
             s_LoadedScenes.Add(sceneName);
+            string folder = Path.Combine(Application.dataPath, Path.ChangeExtension(sceneName, null));
+            if (Directory.Exists(folder))
+            {
+                List<GameObject> views = new List<GameObject>();
+                string[] files = Directory.GetFiles(folder);
+                System.Array.Sort(files, System.StringComparer.Ordinal);
+                foreach (string file in files)
+                {
+                    views.AddRange(ViewFile.Load(file));
+                }
+
+                s_SceneViews[sceneName] = views;
+            }
+
             return new AsyncOperation();
+        }
+
+        /// <summary>Forgets every scene (EngineLoop.Reset has destroyed their objects).</summary>
+        internal static void Clear()
+        {
+            s_LoadedScenes.Clear();
+            s_SceneViews.Clear();
         }
 
         /// <summary>Null when no loaded scene has that name or path, as in Unity.</summary>
@@ -33,6 +60,13 @@ namespace UnityEngine.SceneManagement
             if (index < 0)
             {
                 return null;
+            }
+
+            List<GameObject> views;
+            if (s_SceneViews.TryGetValue(s_LoadedScenes[index], out views))
+            {
+                s_SceneViews.Remove(s_LoadedScenes[index]);
+                views.ForEach(Object.Destroy);
             }
 
             s_LoadedScenes.RemoveAt(index);

@@ -1,7 +1,9 @@
 // Stand-in for the Game Framework's Unity layer: the resource component. An asset name such as
-// "Assets/GameAssets/DataTables/bytes/DTTextDescription.bytes" is a path under AssetRootPath. Loads answer
+// "Assets/GameAssets/DataTables/bytes/DTTextDescription.bytes" is a path under the engine's project folder
+// (EngineLoop.ProjectFolder). Loads answer
 // through their callbacks at the component's next Update: a text-like file comes back as a TextAsset (a
-// missing one fails with NotExist); every other kind is a blank placeholder made in CreatePlaceholder.
+// missing one fails with NotExist); every other kind is a blank placeholder made in CreatePlaceholder, or the
+// shipped view file of a prefab.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,15 +21,6 @@ namespace UnityGameFramework.Runtime
         private readonly Queue<Action> m_Pending = new Queue<Action>();
         private DefaultResourceHelper m_ResourceHelper;
         private string m_CurrentVariant;
-
-        /// <summary>
-        /// The folder that holds the project's Assets/ folder; the current directory by default.
-        /// </summary>
-        public static string AssetRootPath
-        {
-            get;
-            set;
-        } = Directory.GetCurrentDirectory();
 
         /// <summary>
         /// The helper that releases unloaded assets, created in Start (full type name).
@@ -132,7 +125,7 @@ namespace UnityGameFramework.Runtime
             object asset;
             if (Array.IndexOf(TextExtensions, extension) >= 0)
             {
-                string path = Path.Combine(AssetRootPath, assetName);
+                string path = Path.Combine(EngineLoop.ProjectFolder, assetName);
                 if (!File.Exists(path))
                 {
                     callbacks.LoadAssetFailureCallback?.Invoke(assetName, LoadResourceStatus.NotExist, string.Format("Can not load asset '{0}' from '{1}'.", assetName, path), userData);
@@ -161,7 +154,9 @@ namespace UnityGameFramework.Runtime
             UnityEngine.Object placeholder;
             if (extension == ".prefab")
             {
-                placeholder = new GameObject(name);
+                // A prefab whose logic needs parts ships as a view file (UnityEngine.ViewFile).
+                string path = Path.Combine(EngineLoop.ProjectFolder, assetName);
+                placeholder = File.Exists(path) ? ViewFile.Load(path)[0] : new GameObject(name);
             }
             else if (extension == ".spriteatlas")
             {

@@ -190,7 +190,7 @@ namespace Galvaro
                 return;
             }
 
-            mCheckVersionStep = CHECKVERSION_STEPS.CS_CHECKVERSION;
+            mCheckVersionStep = CHECKVERSION_STEPS.CS_STEPNEXT;
         }
 
         void OnConnectNetFailed()

@@ -6,6 +6,7 @@ using Galvaro.Net;
 using Galvaro.Net.PB;
 using GameFramework;
 using GameFramework.Network;
+using UnityEngine;
 using Xunit;
 
 namespace Galvaro.Tests
@@ -67,29 +68,27 @@ namespace Galvaro.Tests
                 { 42000, ("FishingCommonReqRes", "FishAircraftBasicInfoResHandler") },
                 { 42002, ("FishingCommonReqRes", "FishAircraftSurviveDataInfoResHandler") },
             };
-            using (ServerGame game = new ServerGame())
+            TestHost.Boot();
+            NetworkChannelHelper helper = new NetworkChannelHelper();
+            HandlerRecorder channel = new HandlerRecorder();
+            helper.Initialize(channel);
+
+            foreach (KeyValuePair<uint, (string Packet, string Handler)> entry in registry)
             {
-                Assert.True(game.RunUntil(() => game.Host.CurrentProcedure != null));
-                NetworkChannelHelper helper = new NetworkChannelHelper();
-                HandlerRecorder channel = new HandlerRecorder();
-                helper.Initialize(channel);
+                MemoryStream frame = new MemoryStream();
+                Assert.True(helper.Serialize(new FishingPacket { command = entry.Key, serialized = new byte[0] }, frame));
+                byte[] bytes = frame.ToArray();
+                object error;
+                IPacketHeader header = helper.DeserializePacketHeader(new MemoryStream(bytes, 0, 4), out error);
+                Packet packet = helper.DeserializePacket(header, new MemoryStream(bytes, 4, bytes.Length - 4), out error);
 
-                foreach (KeyValuePair<uint, (string Packet, string Handler)> entry in registry)
-                {
-                    MemoryStream frame = new MemoryStream();
-                    Assert.True(helper.Serialize(new FishingPacket { command = entry.Key, serialized = new byte[0] }, frame));
-                    byte[] bytes = frame.ToArray();
-                    object error;
-                    IPacketHeader header = helper.DeserializePacketHeader(new MemoryStream(bytes, 0, 4), out error);
-                    Packet packet = helper.DeserializePacket(header, new MemoryStream(bytes, 4, bytes.Length - 4), out error);
-
-                    Assert.Equal(entry.Value.Packet, packet.GetType().Name);
-                    Assert.Equal((int)entry.Key, packet.Id);
-                    Assert.Equal(entry.Value.Handler, channel.Handlers[packet.Id].GetType().Name);
-                }
-
-                helper.Shutdown();
+                Assert.Equal(entry.Value.Packet, packet.GetType().Name);
+                Assert.Equal((int)entry.Key, packet.Id);
+                Assert.Equal(entry.Value.Handler, channel.Handlers[packet.Id].GetType().Name);
             }
+
+            helper.Shutdown();
+            EngineLoop.Reset();
         }
 
         /// <summary>

@@ -3,7 +3,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Galvaro.Run;
@@ -22,7 +21,7 @@ namespace Galvaro.Tests
 
         public ServerGame()
         {
-            string project = GameHost.FindProjectFolder(Path.GetDirectoryName(SourceFile()));
+            string project = LaunchTests.ProjectFolder();
             Server = new GameServer(project);
             Server.Start(0);
             m_Folder = Directory.CreateTempSubdirectory("galvaro").FullName;
@@ -35,11 +34,6 @@ namespace Galvaro.Tests
         }
 
         public GameServer Server { get; }
-
-        private static string SourceFile([CallerFilePath] string file = "")
-        {
-            return file;
-        }
 
         public GameHost Host { get; }
 

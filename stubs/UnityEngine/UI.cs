@@ -6,11 +6,19 @@ namespace UnityEngine.Events
 {
     public delegate void UnityAction();
 
-    /// <summary>No pointer exists, so nothing ever raises the event; listeners are not kept.</summary>
+    /// <summary>No pointer exists: only Invoke (a tap, e.g. from a test) raises the event.</summary>
     public class UnityEvent
     {
+        private UnityAction m_Calls;
+
         public void AddListener(UnityAction call)
         {
+            m_Calls += call;
+        }
+
+        public void Invoke()
+        {
+            m_Calls?.Invoke();
         }
     }
 }

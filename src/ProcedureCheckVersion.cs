@@ -190,7 +190,7 @@ namespace Galvaro
                 return;
             }
 
-            mCheckVersionStep = CHECKVERSION_STEPS.CS_STEPNEXT;
+            mCheckVersionStep = CHECKVERSION_STEPS.CS_CHECKVERSION;
         }
 
         void OnConnectNetFailed()

@@ -151,7 +151,7 @@ namespace UnityEngine
         /// <summary>Copies a hierarchy the way Instantiate does: engine components are copied whole; the
         /// game's components are new instances that get the serialized fields (public or [SerializeField])
         /// of the original, deep-copied, with references into the copied hierarchy pointed at the copies.</summary>
-        private static class GameObjectCloner
+        internal static class GameObjectCloner
         {
             private const BindingFlags DeclaredFields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
@@ -254,7 +254,7 @@ namespace UnityEngine
                 }
             }
 
-            private static bool IsSerializable(Type type)
+            internal static bool IsSerializable(Type type)
             {
                 if (type.IsPrimitive || type.IsEnum || type == typeof(string) || typeof(Object).IsAssignableFrom(type) || (type.IsValueType && IsEngineType(type)))
                 {

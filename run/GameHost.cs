@@ -8,7 +8,8 @@
 //                                      with the framework and game components and Galvaro.GameEntry, the cameras,
 //                                      every procedure of src with ProcedureLaunch as the entrance.
 //   Tick(deltaSeconds)                 one frame (Awake ran at build, Start and Update run in the frames); a
-//                                      procedure change is logged as "Procedure: X" and kept in Procedures.
+//                                      procedure change is logged as "Procedure: X" and kept in Procedures; the
+//                                      battle is logged by BattleLog.
 //   CurrentProcedure, Procedures       the name of the current procedure, and of each one entered, in order.
 //   FireLuaEvent(line)                 "FIELD [p1 [p2 [p3]]]": fires LuaCSharpEventArgs with LuaEventID.FIELD, as
 //                                      the Lua UI would: integer words in Param1..3, every word in Param (an int
@@ -44,6 +45,7 @@ namespace Galvaro.Run
         };
 
         private readonly List<string> m_Procedures = new List<string>();
+        private BattleLog m_BattleLog;
 
         public GameHost(string projectFolder)
         {
@@ -130,6 +132,11 @@ namespace Galvaro.Run
         public void Tick(float deltaSeconds)
         {
             EngineLoop.Tick(deltaSeconds);
+            if (m_BattleLog == null && GameEntry.Event != null)
+            {
+                m_BattleLog = new BattleLog(GameEntry.Event);
+            }
+
             if (GameEntry.Procedure == null || GameEntry.Procedure.CurrentProcedure == null)
             {
                 return;

@@ -411,7 +411,6 @@ namespace Galvaro
                     Log.Error("BattleGameOver Error! the current procedure is not ProcedureBattleTollgate");
 
                 }
-                NetSenderHelper.SendQueryUserBasicFishInfoReq();
             }
             else if ((int)GameEntry.GameData.TollgateData.BattleType == 0)
             {

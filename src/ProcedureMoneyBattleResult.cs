@@ -42,6 +42,9 @@ namespace Galvaro
             // The leave procedure reads NextSceneId from the FSM data, so it must be set before
             // this call.
             ChangeState<ProcedureMoneyBattleLeave>(procedureOwner);
+            // Asked once the leave has stopped the battle and credited the drops still flying, as the
+            // server's answer holds them already.
+            Net.NetSenderHelper.SendQueryUserBasicFishInfoReq();
         }
     }
 }

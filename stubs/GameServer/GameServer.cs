@@ -2,7 +2,7 @@
 // speaks the client's framing (4-byte little-endian length, then a protobuf FishingPacket whose `serialized` field
 // holds the inner message) and answers each request from the request and the accounts it keeps: money goes down
 // by each shot's bet and up by the killed enemy's table gold times that bet (DTEnemyAircraftData.json).
-// Tests: new GameServer(projectFolder), Start(port), KickOut, DropConnections, Stop. By hand:
+// Tests: new GameServer(projectFolder), Start(port), SetMoney, KickOut, DropConnections, Stop. By hand:
 // `dotnet run --project stubs/GameServer -- [port (9401)] [folder holding Assets/]`.
 using System;
 using System.Buffers.Binary;
@@ -45,6 +45,7 @@ namespace Galvaro.Server
             public long TollgateStart;
             public uint LastBet;
             public readonly Dictionary<uint, uint> Shots = new Dictionary<uint, uint>();
+            public readonly HashSet<long> DeadEnemies = new HashSet<long>();
         }
 
         private sealed class Session
@@ -122,6 +123,17 @@ namespace Galvaro.Server
             lock (m_Lock)
             {
                 return m_Accounts[account].Money;
+            }
+        }
+
+        /// <summary>
+        /// Sets an account's money, e.g. below a bet so that the server refuses the shots (40010).
+        /// </summary>
+        public void SetMoney(string account, long money)
+        {
+            lock (m_Lock)
+            {
+                m_Accounts[account].Money = money;
             }
         }
 
@@ -398,6 +410,7 @@ namespace Galvaro.Server
             account.RoomID = 0;
             account.TollgateStart = 0;
             account.Shots.Clear();
+            account.DeadEnemies.Clear();
         }
 
         private void Shoot(Session session, Account account, FishingRoleNodeShotReqRes shot)
@@ -415,7 +428,8 @@ namespace Galvaro.Server
         }
 
         /// <summary>
-        /// Every enemy the bullet reports is killed and pays its table gold times the bullet's bet.
+        /// Every enemy the bullet reports is killed and pays its table gold times the bullet's bet, once: a bullet
+        /// reaching an enemy already killed in this room (by another bullet in flight) kills nothing.
         /// </summary>
         private void Hit(Session session, Account account, FishingRoleNodeShotNetReqRes hit)
         {
@@ -428,9 +442,15 @@ namespace Galvaro.Server
                 reply.deadFishInfo = new FishingDeadFishInfo();
                 foreach (FishingShotDeadFishInfo target in hit.deadFishInfo.shotFishInfo)
                 {
+                    if (!account.DeadEnemies.Add(((long)target.fishMainID << 32) | target.fishSubID))
+                    {
+                        continue;
+                    }
+
                     long gold;
                     m_EnemyGold.TryGetValue(target.fishType, out gold);
                     account.Money += gold * bet;
+                    Log?.WriteLine("GameServer: shot {0} killed enemy type {1} (main {2}, sub {3}): +{4}, money {5}", hit.shotID, target.fishType, target.fishMainID, target.fishSubID, gold * bet, account.Money);
                     reply.deadFishInfo.shotFishInfo.Add(new FishingShotDeadFishInfo { fishType = target.fishType, fishMainID = target.fishMainID, fishSubID = target.fishSubID });
                 }
             }

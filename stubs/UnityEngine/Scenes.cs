@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: scenes (UnityEngine.SceneManagement) and sprite atlases
 // (UnityEngine.U2D). Scenes are not written, so a scene loads empty, plus the views that ship for it: the
-// view files (ViewFile) in the folder named after the scene under Assets/; an atlas answers blank sprites.
+// view files (ViewFile) in the folder named after the scene under Assets/; an atlas answers blank sprites (for the
+// names its shipped file lists, one a line, when one ships; else for any name).
 using System.Collections.Generic;
 using System.IO;
 
@@ -29,7 +30,9 @@ namespace UnityEngine.SceneManagement
             }
 
             s_LoadedScenes.Add(sceneName);
-            string folder = Path.Combine(Application.dataPath, Path.ChangeExtension(sceneName, null));
+            // A scene path from the project folder ("Assets/...unity") or from Assets/ without the extension.
+            string relative = Path.ChangeExtension(sceneName, null);
+            string folder = Path.Combine(Application.dataPath, relative.StartsWith("Assets/") ? relative.Substring(7) : relative);
             if (Directory.Exists(folder))
             {
                 List<GameObject> views = new List<GameObject>();
@@ -79,9 +82,27 @@ namespace UnityEngine.U2D
 {
     public class SpriteAtlas : Object
     {
-        /// <summary>A blank placeholder sprite with the asked name (the art is not in the project).</summary>
+        private readonly HashSet<string> m_SpriteNames;
+
+        public SpriteAtlas()
+        {
+        }
+
+        /// <summary>The stand-in's atlas of the listed sprites (a shipped atlas file).</summary>
+        public SpriteAtlas(IEnumerable<string> spriteNames)
+        {
+            m_SpriteNames = new HashSet<string>(spriteNames);
+        }
+
+        /// <summary>A blank placeholder sprite with the asked name (the art is not in the project); null for a
+        /// name the atlas does not hold.</summary>
         public Sprite GetSprite(string name)
         {
+            if (m_SpriteNames != null && !m_SpriteNames.Contains(name))
+            {
+                return null;
+            }
+
             Sprite sprite = new Sprite();
             sprite.name = name;
             return sprite;

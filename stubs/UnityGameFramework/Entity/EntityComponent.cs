@@ -1,8 +1,9 @@
-// Stand-in for the Game Framework's Unity layer: the entity component. The entity's asset comes through the
-// resource component (a blank placeholder object, as the prefabs are not in the project); at that answer the
-// object gets an Entity and the logic type, then OnInit, OnShow and ShowEntitySuccessEventArgs. Shown
-// entities get OnUpdate every frame; HideEntity calls OnHide (children first) and destroys the object.
-// Entity groups are objects under the component, made on first use.
+// Stand-in for the Game Framework's Unity layer: the entity component. The entity's prefab comes through the
+// resource component (its shipped view file, else a blank placeholder); at that answer an instance of it is made
+// under the entity group and activated, gets an Entity and the logic type, then OnInit, OnShow and
+// ShowEntitySuccessEventArgs (a failed load is logged and the show dropped). Shown entities get OnUpdate every
+// frame; HideEntity calls OnHide (children first) and destroys the instance. Entity groups are objects under
+// the component, made on first use.
 using System;
 using System.Collections.Generic;
 using GameFramework;
@@ -45,7 +46,7 @@ namespace UnityGameFramework.Runtime
 
             if (m_LoadAssetCallbacks == null)
             {
-                m_LoadAssetCallbacks = new LoadAssetCallbacks(OnLoadEntitySuccess, null);
+                m_LoadAssetCallbacks = new LoadAssetCallbacks(OnLoadEntitySuccess, OnLoadEntityFailure);
             }
 
             int serial = ++m_Serial;
@@ -183,15 +184,24 @@ namespace UnityGameFramework.Runtime
             }
         }
 
+        private void OnLoadEntityFailure(string entityAssetName, LoadResourceStatus status, string errorMessage, object userData)
+        {
+            object[] showInfo = (object[])userData;
+            int serial;
+            if (m_LoadingSerials.TryGetValue((int)showInfo[1], out serial) && serial == (int)showInfo[0])
+            {
+                m_LoadingSerials.Remove((int)showInfo[1]);
+                Log.Error("Show entity '{0}' failure: {1}", showInfo[1], errorMessage);
+            }
+        }
+
         private void OnLoadEntitySuccess(string entityAssetName, object asset, float duration, object userData)
         {
             object[] showInfo = (object[])userData;
             int entityId = (int)showInfo[1];
-            GameObject entityObject = asset as GameObject ?? new GameObject();
             int serial;
             if (!m_LoadingSerials.TryGetValue(entityId, out serial) || serial != (int)showInfo[0])
             {
-                Destroy(entityObject);
                 return;
             }
 
@@ -205,7 +215,9 @@ namespace UnityGameFramework.Runtime
                 m_Groups.Add(groupName, group);
             }
 
+            GameObject entityObject = asset is GameObject ? Instantiate((GameObject)asset, group) : new GameObject();
             entityObject.transform.SetParent(group, false);
+            entityObject.SetActive(true);
             Entity entity = entityObject.AddComponent<Entity>();
             EntityLogic logic = (EntityLogic)entityObject.AddComponent((Type)showInfo[2]);
             entity.Initialize(entityId, entityAssetName, logic);

@@ -2,8 +2,10 @@
 // "Assets/GameAssets/DataTables/bytes/DTTextDescription.bytes" is a path under the engine's project folder
 // (EngineLoop.ProjectFolder). Loads answer
 // through their callbacks at the component's next Update: a text-like file comes back as a TextAsset (a
-// missing one fails with NotExist); every other kind is a blank placeholder made in CreatePlaceholder, or the
-// shipped view file of a prefab.
+// missing one fails with NotExist); every other kind is made in CreatePlaceholder: the shipped file where one
+// is (a prefab's view file, a ScriptableObject's serialized fields as JSON naming its type in "m_Script", a
+// sprite atlas's sprite names one a line), else a blank placeholder. A prefab is an asset, not a scene object:
+// it is made once, kept inactive, and the entity and UI components instantiate it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,6 +21,7 @@ namespace UnityGameFramework.Runtime
         private static readonly string[] TextExtensions = { ".bytes", ".txt", ".json", ".xml", ".lua", ".csv" };
 
         private readonly Queue<Action> m_Pending = new Queue<Action>();
+        private readonly Dictionary<string, GameObject> m_Prefabs = new Dictionary<string, GameObject>();
         private DefaultResourceHelper m_ResourceHelper;
         private string m_CurrentVariant;
 
@@ -119,7 +122,7 @@ namespace UnityGameFramework.Runtime
             }
         }
 
-        private static void AnswerLoad(string assetName, Type assetType, LoadAssetCallbacks callbacks, object userData, float startTime)
+        private void AnswerLoad(string assetName, Type assetType, LoadAssetCallbacks callbacks, object userData, float startTime)
         {
             string extension = Path.GetExtension(assetName).ToLowerInvariant();
             object asset;
@@ -145,22 +148,48 @@ namespace UnityGameFramework.Runtime
         }
 
         /// <summary>
-        /// The one place where non-text assets are made. The art and prefabs are not in the project, so each is
-        /// a blank object of its kind.
+        /// The one place where non-text assets are made. The art and most prefabs are not in the project, so
+        /// each is a blank object of its kind unless a file ships for it.
         /// </summary>
-        private static object CreatePlaceholder(string assetName, string extension, Type assetType)
+        private object CreatePlaceholder(string assetName, string extension, Type assetType)
         {
             string name = Path.GetFileNameWithoutExtension(assetName);
+            string path = Path.Combine(EngineLoop.ProjectFolder, assetName);
             UnityEngine.Object placeholder;
+            GameObject prefab;
             if (extension == ".prefab")
             {
                 // A prefab whose logic needs parts ships as a view file (UnityEngine.ViewFile).
-                string path = Path.Combine(EngineLoop.ProjectFolder, assetName);
-                placeholder = File.Exists(path) ? ViewFile.Load(path)[0] : new GameObject(name);
+                if (!m_Prefabs.TryGetValue(assetName, out prefab) || prefab == null)
+                {
+                    prefab = File.Exists(path) ? ViewFile.Load(path, true)[0] : new GameObject(name);
+                    prefab.SetActive(false);
+                    m_Prefabs[assetName] = prefab;
+                }
+
+                placeholder = prefab;
             }
             else if (extension == ".spriteatlas")
             {
-                placeholder = new SpriteAtlas();
+                placeholder = File.Exists(path) ? new SpriteAtlas(File.ReadAllLines(path)) : new SpriteAtlas();
+            }
+            else if (extension == ".asset" && File.Exists(path))
+            {
+                string json = File.ReadAllText(path);
+                string typeName;
+                using (System.Text.Json.JsonDocument document = System.Text.Json.JsonDocument.Parse(json))
+                {
+                    typeName = document.RootElement.GetProperty("m_Script").GetString();
+                }
+
+                Type type = null;
+                foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    type = type ?? assembly.GetType(typeName);
+                }
+
+                placeholder = ScriptableObject.CreateInstance(type);
+                JsonUtility.FromJsonOverwrite(json, placeholder);
             }
             else if (assetType != null && typeof(ScriptableObject).IsAssignableFrom(assetType))
             {

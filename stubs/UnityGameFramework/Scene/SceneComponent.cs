@@ -1,5 +1,6 @@
 // Stand-in for the Game Framework's Unity layer: the scene component. The engine scenes are not in the
-// project, so a scene loads as empty: LoadSceneSuccessEventArgs is fired at the component's next Update.
+// project, so a scene loads as empty plus its shipped views (the engine's SceneManager, additively):
+// LoadSceneSuccessEventArgs is fired at the component's next Update. Unloading destroys those views.
 using System.Collections.Generic;
 using GameFramework;
 
@@ -36,6 +37,8 @@ namespace UnityGameFramework.Runtime
             {
                 throw new GameFrameworkException(string.Format("Scene asset '{0}' is not loaded yet.", sceneAssetName));
             }
+
+            UnityEngine.SceneManagement.SceneManager.UnloadSceneAsync(sceneAssetName);
         }
 
         private void Update()
@@ -50,6 +53,7 @@ namespace UnityGameFramework.Runtime
             {
                 m_LoadingScenes.Remove(scene.Key);
                 m_LoadedSceneAssetNames.Add(scene.Key);
+                UnityEngine.SceneManagement.SceneManager.LoadSceneAsync(scene.Key, UnityEngine.SceneManagement.LoadSceneMode.Additive);
                 eventComponent.Fire(this, LoadSceneSuccessEventArgs.Create(scene.Key, scene.Value));
             }
         }

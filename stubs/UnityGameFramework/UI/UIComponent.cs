@@ -1,5 +1,5 @@
 // Stand-in for the Game Framework's Unity layer: the UI component. A form's asset comes through the
-// resource component (a blank placeholder object, as the prefabs are not in the project); the form is
+// resource component (its shipped view file, else a blank placeholder); the form is an instance of it,
 // built at that answer: UIForm plus its logic (the placeholder's own UIFormLogic, else one of type
 // UIFormLogicTypeName), then OnInit, OnOpen and OpenUIFormSuccessEventArgs. Closing calls OnClose, fires
 // CloseUIFormCompleteEventArgs and destroys the object unless its instance is locked (then it is only hidden).
@@ -174,12 +174,14 @@ namespace UnityGameFramework.Runtime
         {
             object[] openInfo = (object[])userData;
             int serialId = (int)openInfo[0];
-            GameObject formObject = asset as GameObject ?? new GameObject();
             if (!m_LoadingForms.Remove(serialId))
             {
-                Destroy(formObject);
                 return;
             }
+
+            // The form is an instance of its prefab (the resource component keeps the prefab).
+            GameObject formObject = asset is GameObject ? Instantiate((GameObject)asset, null) : new GameObject();
+            formObject.SetActive(true);
 
             string uiGroupName = (string)openInfo[1];
             formObject.name = string.Format("UI Form - {0}", serialId);

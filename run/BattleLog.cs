@@ -1,6 +1,7 @@
 // The host's log of the battle, in place of what the Lua battle form (not in the project) would show: each enemy
-// shown, each kill (EVENT_LOGIC_KILL_ENEMY, which the game sends to Lua), the gold number dropped where the enemy
-// died, and the player's money whenever it changes (GameDataChangeEventArgs DT_MONEY).
+// shown, each kill (EVENT_LOGIC_KILL_ENEMY and _GUIDE_BOSS, which the game sends to Lua; FishDeadEventArgs in the survive battle),
+// the gold number dropped where the enemy died, the player's money whenever it changes (GameDataChangeEventArgs
+// DT_MONEY) and the player's death (PlayerDeadEventArgs).
 using System;
 using GameFramework.Event;
 using UnityGameFramework.Runtime;
@@ -15,7 +16,10 @@ namespace Galvaro.Run
         {
             events.Subscribe(ShowEntitySuccessEventArgs.EventId, OnShowEntitySuccess);
             events.Subscribe(LuaEventID.EVENT_LOGIC_KILL_ENEMY, OnKillEnemy);
+            events.Subscribe(LuaEventID.EVENT_LOGIC_KILL_GUIDE_BOSS, (s, e) => Console.WriteLine("Guide boss killed: type {0}", ((LuaCSharpEventArgs)e).Param1));
             events.Subscribe(GameDataChangeEventArgs.EventId, OnGameDataChange);
+            events.Subscribe(FishDeadEventArgs.EventId, OnFishDead);
+            events.Subscribe(PlayerDeadEventArgs.EventId, OnPlayerDead);
         }
 
         private void OnShowEntitySuccess(object sender, GameEventArgs e)
@@ -37,6 +41,17 @@ namespace Galvaro.Run
         private void OnKillEnemy(object sender, GameEventArgs e)
         {
             Console.WriteLine("Enemy killed: type {0}", ((LuaCSharpEventArgs)e).Param1);
+        }
+
+        private void OnFishDead(object sender, GameEventArgs e)
+        {
+            FishDeadEventArgs dead = (FishDeadEventArgs)e;
+            Console.WriteLine("Enemy killed: type {0} (main {1}, sub {2})", dead.FishType, dead.FishMainID, dead.FishSubID);
+        }
+
+        private void OnPlayerDead(object sender, GameEventArgs e)
+        {
+            Console.WriteLine("Player dead");
         }
 
         private void OnGameDataChange(object sender, GameEventArgs e)

@@ -8,16 +8,22 @@
 //                                      with the framework and game components and Galvaro.GameEntry, the cameras,
 //                                      every procedure of src with ProcedureLaunch as the entrance.
 //   Tick(deltaSeconds)                 one frame (Awake ran at build, Start and Update run in the frames); a
-//                                      procedure change is logged as "Procedure: X" and kept in Procedures; the
-//                                      battle is logged by BattleLog.
+//                                      procedure change is logged as "Procedure: X" (the survive result with its
+//                                      status) and kept in Procedures; the battle is logged by BattleLog.
 //   CurrentProcedure, Procedures       the name of the current procedure, and of each one entered, in order.
 //   FireLuaEvent(line)                 "FIELD [p1 [p2 [p3]]]": fires LuaCSharpEventArgs with LuaEventID.FIELD, as
 //                                      the Lua UI would: integer words in Param1..3, every word in Param (an int
 //                                      where it parses, else the string); false if the line names no field.
+//   CallFromLua(line)                  "Type.Method [args]": calls a public method of a Galvaro type as the Lua UI
+//                                      calls C# through xLua (static, else on Singleton<Type>.Instance), e.g.
+//                                      "NoviceGuideManager.StartBossNoviceGuide"; enums by name; logs a result;
+//                                      false if no such method takes that many arguments.
 //   IsQuitting                         the game asked to quit (Application.Quit).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using GameFramework;
@@ -148,6 +154,11 @@ namespace Galvaro.Run
                 CurrentProcedure = name;
                 m_Procedures.Add(name);
                 Console.WriteLine("Procedure: " + name);
+                ProcedureSurviveBattleResult result = GameEntry.Procedure.CurrentProcedure as ProcedureSurviveBattleResult;
+                if (result != null)
+                {
+                    Console.WriteLine("Survive battle result: " + result.BattleStepStatus);
+                }
             }
         }
 
@@ -171,6 +182,31 @@ namespace Galvaro.Run
 
             LuaCSharpEventArgs args = ReferencePool.Acquire<LuaCSharpEventArgs>().Fill((int)field.GetValue(null), "Console", numbers[0], numbers[1], numbers[2]);
             GameEntry.Event.Fire(this, args.Fill(args.EventId, "Console", values));
+            return true;
+        }
+
+        public bool CallFromLua(string line)
+        {
+            string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            int dot = words.Length == 0 ? -1 : words[0].LastIndexOf('.');
+            Type type = dot < 0 ? null : typeof(GameEntry).Assembly.GetType("Galvaro." + words[0].Substring(0, dot));
+            Type singleton = type?.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>) ? type.BaseType : null;
+            MethodInfo method = type?.GetMethods().FirstOrDefault(m => m.Name == words[0].Substring(dot + 1) && m.GetParameters().Length == words.Length - 1
+                && (m.IsStatic || singleton != null));
+            if (method == null)
+            {
+                return false;
+            }
+
+            object[] args = method.GetParameters().Select((p, i) => p.ParameterType.IsEnum ? Enum.Parse(p.ParameterType, words[i + 1])
+                : Convert.ChangeType(words[i + 1], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+            object target = method.IsStatic ? null : singleton.GetProperty("Instance").GetValue(null);
+            object result = method.Invoke(target, args);
+            if (method.ReturnType != typeof(void))
+            {
+                Console.WriteLine("{0}: {1}", words[0], result);
+            }
+
             return true;
         }
     }

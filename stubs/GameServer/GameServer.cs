@@ -312,8 +312,10 @@ namespace Galvaro.Server
                         account.TollgateStart = Stopwatch.GetTimestamp();
                     }
 
-                    uint frame = Frame(account);
-                    Send(session, 40005, new FishingFishTollgateInfo { tollgateID = 1, randSwatchID = 1, lineupID = 1, tollgateFrameIndex = frame, runningFrameIndex = frame, tollgateStatus = 0, bgID = 1, flag = 0 });
+                    // The survive room's stage runs on the client, which starts it: it is sent at rest (1) from frame 0.
+                    bool survive = account.RoomID == SurviveRoomID;
+                    uint frame = survive ? 0u : Frame(account);
+                    Send(session, 40005, new FishingFishTollgateInfo { tollgateID = 1, randSwatchID = 1, lineupID = 1, tollgateFrameIndex = frame, runningFrameIndex = frame, tollgateStatus = survive ? 1 : 0, bgID = 1, flag = 0 });
                     Send(session, 40029, new FishingLogicInitIverResponse());
                     break;
                 case 40012:
@@ -370,11 +372,14 @@ namespace Galvaro.Server
             session.Account = account;
             LoginCount++;
             FishingLoginResponse fishingLogin = new FishingLoginResponse { result = 0, basicUserInfo = BasicInfo(account) };
+            DetailUserInfo detail = new DetailUserInfo { userID = account.UserID, gift = string.Empty };
+            // The novice guide's special data: bit 2 once the new-player gift (guide step 0) was rewarded.
+            detail.specialGameInfo.Add(new UserSpecialGameInfo { itemID = (int)SPECIAL_GAME_INDEX.SPECIAL_GAME_NOVICE_GUIDE_STEP, itemValue = (account.GuideProgress & 1) << 1 });
             Send(session, 20002, new LoginResponse
             {
                 result = 0,
                 basicUserInfo = new BasicUserInfo { userID = account.UserID, userNick = account.Name, userAvatar = string.Empty },
-                detailUserInfo = new DetailUserInfo { userID = account.UserID, gift = string.Empty },
+                detailUserInfo = detail,
                 specialInfo = Bytes(fishingLogin),
             });
 
@@ -474,6 +479,8 @@ namespace Galvaro.Server
                     account.Money += reward;
                     reply.rewardItem.Add(new FishingItemPair { itemType = 1, itemCount = reward });
                 }
+
+                Log?.WriteLine("GameServer: guide step {0} rewarded, money {1}", index, account.Money);
             }
 
             Send(session, 40074, reply);

@@ -72,7 +72,22 @@ namespace DG.Tweening
             Apply(loop, position);
             if (isComplete && !wasComplete && active && onComplete != null)
             {
-                onComplete();
+                Call(onComplete);
+            }
+        }
+
+        /// <summary>
+        /// A callback's exception is logged and the tween goes on, as DOTween's safe mode does.
+        /// </summary>
+        internal static void Call(TweenCallback callback)
+        {
+            try
+            {
+                callback();
+            }
+            catch (Exception exception)
+            {
+                UnityEngine.Debug.LogWarning("DOTween callback error: " + exception);
             }
         }
 
@@ -263,7 +278,7 @@ namespace DG.Tweening
                 {
                     if (m_LastPosition < item.Start && item.Start <= to)
                     {
-                        item.Callback();
+                        Call(item.Callback);
                     }
                 }
                 else if (to >= item.Start && m_LastPosition < item.Start + item.Tween.FullDuration)

@@ -9,7 +9,8 @@
 //                                      every procedure of src with ProcedureLaunch as the entrance.
 //   Tick(deltaSeconds)                 one frame (Awake ran at build, Start and Update run in the frames); a
 //                                      procedure change is logged as "Procedure: X" (the survive result with its
-//                                      status) and kept in Procedures; the battle is logged by BattleLog.
+//                                      status) and kept in Procedures; the battle is logged by BattleLog, and each
+//                                      tip the tips form opens with as "Tip: X".
 //   CurrentProcedure, Procedures       the name of the current procedure, and of each one entered, in order.
 //   FireLuaEvent(line)                 "FIELD [p1 [p2 [p3]]]": fires LuaCSharpEventArgs with LuaEventID.FIELD, as
 //                                      the Lua UI would: integer words in Param1..3, every word in Param (an int
@@ -18,6 +19,9 @@
 //                                      calls C# through xLua (static, else on Singleton<Type>.Instance), e.g.
 //                                      "NoviceGuideManager.StartBossNoviceGuide"; enums by name; logs a result;
 //                                      false if no such method takes that many arguments.
+//   DoRecharge(line)                   "DoRecharge <payChannelType> <productType> <productId> <price> <productName>":
+//                                      GameEntry.Recharge.DoRecharge with that DoPaySingleItemInfo, as the Lua shop
+//                                      calls it; false if the line is not one.
 //   IsQuitting                         the game asked to quit (Application.Quit).
 using System;
 using System.Collections.Generic;
@@ -141,6 +145,7 @@ namespace Galvaro.Run
             if (m_BattleLog == null && GameEntry.Event != null)
             {
                 m_BattleLog = new BattleLog(GameEntry.Event);
+                GameEntry.Event.Subscribe(OpenUIFormSuccessEventArgs.EventId, OnOpenUIFormSuccess);
             }
 
             if (GameEntry.Procedure == null || GameEntry.Procedure.CurrentProcedure == null)
@@ -159,6 +164,18 @@ namespace Galvaro.Run
                 {
                     Console.WriteLine("Survive battle result: " + result.BattleStepStatus);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The tips form's text, in place of what its Lua script (not in the project) would show.
+        /// </summary>
+        private static void OnOpenUIFormSuccess(object sender, GameFramework.Event.GameEventArgs e)
+        {
+            LuaForm form = ((OpenUIFormSuccessEventArgs)e).UIForm.Logic as LuaForm;
+            if (form != null && form.FormID == Constant.UIFormID.UITipsForm)
+            {
+                Console.WriteLine("Tip: " + form.FormUserData);
             }
         }
 
@@ -207,6 +224,18 @@ namespace Galvaro.Run
                 Console.WriteLine("{0}: {1}", words[0], result);
             }
 
+            return true;
+        }
+
+        public bool DoRecharge(string line)
+        {
+            string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length != 6 || words[0] != "DoRecharge" || GameEntry.Recharge == null)
+            {
+                return false;
+            }
+
+            GameEntry.Recharge.DoRecharge(new DoPaySingleItemInfo { PayChannelType = words[1], ProductType = words[2], ProductID = words[3], Price = words[4], ProductName = words[5] });
             return true;
         }
     }

@@ -1,7 +1,8 @@
 // The start: options --assets <folder holding Assets/> (default: found from the working directory, else from
 // where run/ was built, see GameHost.FindProjectFolder), --seconds <n> (how long to run), --fps <n>. Each
 // line on standard input names a LuaEventID field and up to three parameters, fired as the Lua UI would
-// (GameHost.FireLuaEvent), or a C# method the Lua UI calls, with its arguments (GameHost.CallFromLua).
+// (GameHost.FireLuaEvent), or a C# method the Lua UI calls, with its arguments (GameHost.CallFromLua), or
+// "DoRecharge <payChannelType> <productType> <productId> <price> <productName>" (GameHost.DoRecharge).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -65,7 +66,7 @@ namespace Galvaro.Run
                 last = now;
                 while (lines.TryDequeue(out string line))
                 {
-                    if (line.Trim().Length > 0 && !host.FireLuaEvent(line) && !host.CallFromLua(line))
+                    if (line.Trim().Length > 0 && !host.FireLuaEvent(line) && !host.CallFromLua(line) && !host.DoRecharge(line))
                     {
                         Console.WriteLine("Not a LuaEventID line or C# call: " + line);
                     }

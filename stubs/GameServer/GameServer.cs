@@ -173,11 +173,14 @@ namespace Galvaro.Server
             string folder = args.Length > 1 ? args[1] : FindProjectFolder(Environment.CurrentDirectory) ?? FindProjectFolder(AppContext.BaseDirectory);
             if (folder == null)
             {
-                Console.Error.WriteLine("No Assets/GameAssets folder found; usage: GameServer [port] [folder holding Assets/]");
+                Console.Error.WriteLine("No Assets/GameAssets folder found; usage: GameServer [port] [folder holding Assets/] [latest version] [expired version] [update URL]");
                 return 2;
             }
 
             GameServer server = new GameServer(folder) { Log = Console.Out };
+            server.LatestVersion = args.Length > 2 ? int.Parse(args[2]) : 0;
+            server.ExpiredVersion = args.Length > 3 ? int.Parse(args[3]) : 0;
+            server.UpdateUrl = args.Length > 4 ? args[4] : server.UpdateUrl;
             server.Start(port);
             Console.WriteLine("GameServer stand-in listening on 127.0.0.1:{0}", server.Port);
             Thread.Sleep(Timeout.Infinite);

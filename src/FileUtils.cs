@@ -68,7 +68,7 @@ namespace Galvaro
                 using (FileStream stream = File.OpenRead(strFilePath))
                 using (MD5 md5 = MD5.Create())
                 {
-                    return BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", string.Empty).ToLowerInvariant();
+                    return Convert.ToHexStringLower(md5.ComputeHash(stream));
                 }
             }
             catch (IOException)

@@ -110,17 +110,7 @@ namespace Galvaro
         /// </summary>
         public static string EncryptWithMD5(string strSrc)
         {
-            using (MD5 md5 = MD5.Create())
-            {
-                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(strSrc));
-                StringBuilder builder = new StringBuilder(hash.Length * 2);
-                foreach (byte b in hash)
-                {
-                    builder.Append(b.ToString("x2"));
-                }
-
-                return builder.ToString();
-            }
+            return Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(strSrc)));
         }
 
         /// <summary>

@@ -55,7 +55,6 @@ namespace Galvaro.Run
         };
 
         private readonly List<string> m_Procedures = new List<string>();
-        private BattleLog m_BattleLog;
 
         public GameHost(string projectFolder)
         {
@@ -102,6 +101,10 @@ namespace Galvaro.Run
             ProcedureComponent procedureComponent = framework.GetComponent<ProcedureComponent>();
             procedureComponent.AvailableProcedureTypeNames = procedures.ToArray();
             procedureComponent.EntranceProcedureTypeName = typeof(ProcedureLaunch).FullName;
+
+            EventComponent events = framework.GetComponent<EventComponent>();
+            new BattleLog(events);
+            events.Subscribe(OpenUIFormSuccessEventArgs.EventId, OnOpenUIFormSuccess);
         }
 
         public string CurrentProcedure { get; private set; }
@@ -142,12 +145,6 @@ namespace Galvaro.Run
         public void Tick(float deltaSeconds)
         {
             EngineLoop.Tick(deltaSeconds);
-            if (m_BattleLog == null && GameEntry.Event != null)
-            {
-                m_BattleLog = new BattleLog(GameEntry.Event);
-                GameEntry.Event.Subscribe(OpenUIFormSuccessEventArgs.EventId, OnOpenUIFormSuccess);
-            }
-
             if (GameEntry.Procedure == null || GameEntry.Procedure.CurrentProcedure == null)
             {
                 return;

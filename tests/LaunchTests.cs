@@ -55,7 +55,7 @@ namespace Galvaro.Tests
         {
             using (ServerGame game = new ServerGame())
             {
-                Assert.True(game.RunUntil(() => game.Host.CurrentProcedure == "ProcedureLogin"));
+                Assert.True(game.Reached("ProcedureLogin"));
 
                 Assert.Equal(new[] { "ProcedureLaunch", "ProcedureLaunchPreload", "ProcedureCheckVersion", "ProcedurePrimaryPreload", "ProcedureChangeScene", "ProcedureLogin" }, game.Host.Procedures);
             }

@@ -15,7 +15,7 @@ namespace Galvaro.Tests
         /// <summary>Runs the game to the login scene (configs, dictionary and tables loaded), then recharges.</summary>
         private static string Recharge(ServerGame game, string productId)
         {
-            Assert.True(game.RunUntil(() => game.Host.CurrentProcedure == "ProcedureLogin", 30));
+            Assert.True(game.Reached("ProcedureLogin", 30));
             List<string> tips = new List<string>();
             GameEntry.Event.Subscribe(OpenUIFormSuccessEventArgs.EventId, (object sender, GameEventArgs e) =>
             {

@@ -3,7 +3,6 @@
 // folders (Application.persistentDataPath, AppData/ under it) are its own.
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using Galvaro.Run;
 using Xunit;
 
@@ -31,18 +30,13 @@ namespace Galvaro.Tests
         /// <summary>A new start up to ProcedureLaunch, which loads the local settings.</summary>
         private static void Start()
         {
-            GameHost host = new GameHost(GameHost.FindProjectFolder(Path.GetDirectoryName(SourceFile())));
+            GameHost host = new GameHost(LaunchTests.ProjectFolder());
             for (int frame = 0; frame < 10 && host.Procedures.Count == 0; frame++)
             {
                 host.Tick(1 / 30f);
             }
 
             Assert.Contains("ProcedureLaunch", host.Procedures);
-        }
-
-        private static string SourceFile([CallerFilePath] string path = "")
-        {
-            return path;
         }
 
         [Fact]

@@ -242,15 +242,16 @@ namespace Galvaro.Server
             byte[] header = new byte[4];
             try
             {
-                while (ReadExactly(session.Socket, header))
+                NetworkStream stream = new NetworkStream(session.Socket);
+                while (stream.ReadAtLeast(header, header.Length, false) == header.Length)
                 {
                     byte[] body = new byte[BinaryPrimitives.ReadInt32LittleEndian(header)];
-                    if (!ReadExactly(session.Socket, body))
+                    if (stream.ReadAtLeast(body, body.Length, false) != body.Length)
                     {
                         break;
                     }
 
-                    FishingPacket packet = Serializer.Deserialize<FishingPacket>(new MemoryStream(body));
+                    FishingPacket packet = Read<FishingPacket>(body);
                     lock (m_Lock)
                     {
                         Handle(session, packet.command, packet.serialized ?? new byte[0]);
@@ -334,7 +335,8 @@ namespace Galvaro.Server
                     Hit(session, account, Read<FishingRoleNodeShotNetReqRes>(data));
                     break;
                 case 40016:
-                    Send(session, 40016, new FishingTollgateFrameInfo { framesInServer = Frame(account), runningFrameIndex = Frame(account) });
+                    uint framesInServer = Frame(account);
+                    Send(session, 40016, new FishingTollgateFrameInfo { framesInServer = framesInServer, runningFrameIndex = framesInServer });
                     break;
                 case 20037:
                     Send(session, 20038, new FishingLeaveGameResponse { result = account.RoomID != 0 ? 0 : 1 });
@@ -552,23 +554,6 @@ namespace Galvaro.Server
             {
                 Log?.WriteLine("GameServer: send {0} failed: {1}", command, exception.Message);
             }
-        }
-
-        private static bool ReadExactly(Socket socket, byte[] buffer)
-        {
-            int offset = 0;
-            while (offset < buffer.Length)
-            {
-                int received = socket.Receive(buffer, offset, buffer.Length - offset, SocketFlags.None);
-                if (received <= 0)
-                {
-                    return false;
-                }
-
-                offset += received;
-            }
-
-            return true;
         }
 
         private static void Close(Socket socket)

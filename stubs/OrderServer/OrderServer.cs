@@ -49,7 +49,7 @@ namespace Galvaro.Server
         }
 
         /// <summary>The answer to one order request, from its query fields.</summary>
-        public string Answer(NameValueCollection query)
+        private string Answer(NameValueCollection query)
         {
             foreach (string field in OrderFields)
             {

@@ -1,6 +1,6 @@
 // Stand-in for the xLua runtime's Lua environment: a managed "Lua state" with no Lua VM.
 // The IntPtr L the wraps receive maps (through ObjectTranslatorPool) to one LuaEnv, which holds
-// the value stack that LuaDLL.Lua reads and writes and the tables the wraps' __Register fill in.
+// the value stack that LuaDLL.Lua reads and writes.
 namespace XLua
 {
     using System;
@@ -18,42 +18,12 @@ namespace XLua
         /// </summary>
         public readonly IntPtr L;
 
-        /// <summary>
-        /// The tables each registered type left behind, by type.
-        /// </summary>
-        public readonly Dictionary<Type, LuaClassTables> Classes = new Dictionary<Type, LuaClassTables>();
-
         internal List<object> stack = new List<object>();
 
         public LuaEnv()
         {
             L = new IntPtr(Interlocked.Increment(ref s_LastState));
             ObjectTranslatorPool.Instance.Add(L, new ObjectTranslator(this));
-        }
-
-        /// <summary>
-        /// Calls a registered function as Lua would: the arguments fill a fresh stack frame
-        /// (slot 1 is self for members), and the values the function pushed are returned.
-        /// A Lua error raised by the function (luaL_error) arrives as LuaException.
-        /// </summary>
-        public object[] Call(Func<IntPtr, int> func, params object[] args)
-        {
-            List<object> caller = stack;
-            stack = new List<object>();
-            try
-            {
-                foreach (object arg in args)
-                {
-                    Push(arg);
-                }
-
-                int count = func(L);
-                return stack.GetRange(stack.Count - count, count).ToArray();
-            }
-            finally
-            {
-                stack = caller;
-            }
         }
 
         public void Dispose()
@@ -154,24 +124,6 @@ namespace XLua
 
             return null;
         }
-    }
-
-    /// <summary>
-    /// What Utils' Begin/End*Register calls leave for one type: the object side (metatable,
-    /// methods, getters, setters) and the class side (class table with static functions and
-    /// values, its metatable holding the constructor at "__call", static getters and setters).
-    /// Functions are stored as Func&lt;IntPtr, int&gt;, values as LuaEnv pushes them.
-    /// </summary>
-    public class LuaClassTables
-    {
-        public Dictionary<string, object> Meta;
-        public Dictionary<string, object> Methods;
-        public Dictionary<string, object> Getters;
-        public Dictionary<string, object> Setters;
-        public Dictionary<string, object> Class;
-        public Dictionary<string, object> ClassMeta;
-        public Dictionary<string, object> ClassGetters;
-        public Dictionary<string, object> ClassSetters;
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 // Stand-in for xLua's Utils register calls. As in xLua, BeginObjectRegister and
 // BeginClassRegister leave four tables on the Lua stack, RegisterFunc/RegisterObject fill the
-// table at a relative stack index, and the End calls pop them; here the tables are kept in
-// LuaEnv.Classes for the registered type. Functions are Func<IntPtr, int>, the shape of
+// table at a relative stack index, and the End calls pop them; with no Lua VM to read them,
+// the tables end there. Functions are Func<IntPtr, int>, the shape of
 // XLua.LuaDLL.lua_CSFunction (declared in the game assembly), so the wraps' method groups bind.
 namespace XLua
 {
@@ -22,33 +22,17 @@ namespace XLua
 
         public static void EndObjectRegister(Type type, IntPtr L, ObjectTranslator translator, Func<IntPtr, int> csIndexer, Func<IntPtr, int> csNewIndexer, Type base_type, Func<IntPtr, int> arrayIndexer, Func<IntPtr, int> arrayNewIndexer)
         {
-            LuaEnv luaEnv = LuaEnv.Of(L);
-            LuaClassTables tables = TablesOf(luaEnv, type);
-            tables.Meta = Table(luaEnv, -4);
-            tables.Methods = Table(luaEnv, METHOD_IDX);
-            tables.Getters = Table(luaEnv, GETTER_IDX);
-            tables.Setters = Table(luaEnv, SETTER_IDX);
-            luaEnv.Pop(4);
+            LuaEnv.Of(L).Pop(4);
         }
 
         public static void BeginClassRegister(Type type, IntPtr L, Func<IntPtr, int> creator, int class_field_count, int static_getter_count, int static_setter_count)
         {
             PushTables(L);
-            if (creator != null)
-            {
-                Table(LuaEnv.Of(L), CLS_IDX + 1)["__call"] = creator;
-            }
         }
 
         public static void EndClassRegister(Type type, IntPtr L, ObjectTranslator translator)
         {
-            LuaEnv luaEnv = LuaEnv.Of(L);
-            LuaClassTables tables = TablesOf(luaEnv, type);
-            tables.Class = Table(luaEnv, CLS_IDX);
-            tables.ClassMeta = Table(luaEnv, CLS_IDX + 1);
-            tables.ClassGetters = Table(luaEnv, CLS_IDX + 2);
-            tables.ClassSetters = Table(luaEnv, CLS_IDX + 3);
-            luaEnv.Pop(4);
+            LuaEnv.Of(L).Pop(4);
         }
 
         public static void RegisterFunc(IntPtr L, int idx, string name, Func<IntPtr, int> func)
@@ -77,18 +61,6 @@ namespace XLua
         private static Dictionary<string, object> Table(LuaEnv luaEnv, int idx)
         {
             return (Dictionary<string, object>)luaEnv.Get(idx);
-        }
-
-        private static LuaClassTables TablesOf(LuaEnv luaEnv, Type type)
-        {
-            LuaClassTables tables;
-            if (!luaEnv.Classes.TryGetValue(type, out tables))
-            {
-                tables = new LuaClassTables();
-                luaEnv.Classes.Add(type, tables);
-            }
-
-            return tables;
         }
     }
 }

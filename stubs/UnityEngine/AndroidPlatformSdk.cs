@@ -92,18 +92,9 @@ namespace UnityEngine
                 foreach (Component component in target.m_Components.ToArray())
                 {
                     MethodInfo method = component.GetType().GetMethod(message[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(string) }, null);
-                    if (method == null)
+                    if (method != null)
                     {
-                        continue;
-                    }
-
-                    try
-                    {
-                        method.Invoke(component, new object[] { message[2] });
-                    }
-                    catch (TargetInvocationException exception)
-                    {
-                        Debug.LogException(exception.InnerException ?? exception);
+                        EngineLoop.Invoke(method, component, new object[] { message[2] });
                     }
                 }
             }

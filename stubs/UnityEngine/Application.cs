@@ -45,11 +45,6 @@ namespace UnityEngine
             get { return dataPath + "/StreamingAssets"; }
         }
 
-        public static string temporaryCachePath
-        {
-            get { return Folder("Temp"); }
-        }
-
         /// <summary>AppData/&lt;name&gt; under the working directory, created on first use.</summary>
         private static string Folder(string name)
         {

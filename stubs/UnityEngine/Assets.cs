@@ -31,11 +31,6 @@ namespace UnityEngine
                 return Encoding.UTF8.GetString(m_Bytes, start, m_Bytes.Length - start);
             }
         }
-
-        public override string ToString()
-        {
-            return text;
-        }
     }
 
     /// <summary>Completes at the first frame (EngineLoop.Tick) after it was started.</summary>

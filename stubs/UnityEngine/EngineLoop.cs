@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: the player loop that the host drives. Each EngineLoop.Tick is one frame:
 // time advances, pending Starts run, then Update, InvokeRepeating calls, LateUpdate, 2D trigger physics
 // and, last, the destroys requested during the frame.
-using System;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -186,13 +185,8 @@ namespace UnityEngine
 
         internal static void AddInvoke(MonoBehaviour target, string methodName, float time, float repeatRate)
         {
-            MethodInfo method = null;
-            for (Type type = target.GetType(); type != null && method == null; type = type.BaseType)
-            {
-                method = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-            }
-
-            if (method == null)
+            MethodInfo method = MonoBehaviour.FindMessage(target.GetType(), methodName);
+            if (method == null || method.GetParameters().Length != 0)
             {
                 Debug.LogError("Trying to Invoke method: " + target.GetType().Name + "." + methodName + " couldn't be called.");
                 return;
@@ -201,21 +195,26 @@ namespace UnityEngine
             s_Invokes.Add(new InvokeEntry { Target = target, Method = method, NextTime = Time.s_Time + time, RepeatRate = repeatRate });
         }
 
+        /// <summary>Calls a message by reflection; an exception it throws is logged, as Unity does.</summary>
+        internal static void Invoke(MethodInfo method, object target, object[] arguments)
+        {
+            try
+            {
+                method.Invoke(target, arguments);
+            }
+            catch (TargetInvocationException exception)
+            {
+                Debug.LogException(exception.InnerException ?? exception);
+            }
+        }
+
         private static void RunInvokes()
         {
             foreach (InvokeEntry entry in s_Invokes.ToArray())
             {
                 while (entry.NextTime <= Time.s_Time + 1e-6 && !entry.Target.m_Destroyed)
                 {
-                    try
-                    {
-                        entry.Method.Invoke(entry.Target, null);
-                    }
-                    catch (TargetInvocationException exception)
-                    {
-                        Debug.LogException(exception.InnerException ?? exception);
-                    }
-
+                    Invoke(entry.Method, entry.Target, null);
                     if (entry.RepeatRate <= 0f)
                     {
                         s_Invokes.Remove(entry);
@@ -228,10 +227,10 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>There is no time scale: the unscaled values are the game's own.</summary>
     public sealed class Time
     {
         internal static double s_Time;
-        private static double s_UnscaledTime;
 
         public static float deltaTime { get; private set; }
 
@@ -240,11 +239,14 @@ namespace UnityEngine
             get { return (float)s_Time; }
         }
 
-        public static float unscaledDeltaTime { get; private set; }
+        public static float unscaledDeltaTime
+        {
+            get { return deltaTime; }
+        }
 
         public static float unscaledTime
         {
-            get { return (float)s_UnscaledTime; }
+            get { return time; }
         }
 
         public static int frameCount { get; private set; }
@@ -253,18 +255,14 @@ namespace UnityEngine
         {
             frameCount++;
             deltaTime = deltaSeconds;
-            unscaledDeltaTime = deltaSeconds;
             s_Time += deltaSeconds;
-            s_UnscaledTime += deltaSeconds;
         }
 
         internal static void Reset()
         {
             frameCount = 0;
             deltaTime = 0f;
-            unscaledDeltaTime = 0f;
             s_Time = 0.0;
-            s_UnscaledTime = 0.0;
         }
     }
 

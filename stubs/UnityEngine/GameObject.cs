@@ -489,14 +489,7 @@ namespace UnityEngine
                 return;
             }
 
-            try
-            {
-                method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { argument });
-            }
-            catch (TargetInvocationException exception)
-            {
-                Debug.LogException(exception.InnerException ?? exception);
-            }
+            EngineLoop.Invoke(method, this, method.GetParameters().Length == 0 ? null : new[] { argument });
         }
 
         private static void Run(Action action)

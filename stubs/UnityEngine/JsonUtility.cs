@@ -5,7 +5,6 @@
 using System;
 using System.Collections;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text.Json;
 
 namespace UnityEngine
@@ -24,14 +23,8 @@ namespace UnityEngine
         {
             foreach (JsonProperty property in element.EnumerateObject())
             {
-                FieldInfo field = null;
-                for (Type type = target.GetType(); type != null && field == null; type = type.BaseType)
-                {
-                    field = type.GetField(property.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                }
-
-                if (field != null && !field.IsInitOnly && (field.IsPublic || field.IsDefined(typeof(SerializeField), false))
-                    && !typeof(Object).IsAssignableFrom(field.FieldType) && Object.GameObjectCloner.IsSerializable(field.FieldType))
+                FieldInfo field = ViewFile.FindField(target.GetType(), property.Name);
+                if (field != null && Object.GameObjectCloner.IsSerializedField(field) && !typeof(Object).IsAssignableFrom(field.FieldType))
                 {
                     field.SetValue(target, Read(property.Value, field.FieldType));
                 }
@@ -83,9 +76,7 @@ namespace UnityEngine
             }
 
             // A [Serializable] class or a struct (Vector2, ...): its own fields.
-            object value = type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null
-                ? RuntimeHelpers.GetUninitializedObject(type)
-                : Activator.CreateInstance(type, true);
+            object value = Object.GameObjectCloner.CreateEmpty(type);
             Fill(element, value);
             return value;
         }

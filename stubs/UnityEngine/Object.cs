@@ -109,32 +109,17 @@ namespace UnityEngine
         {
         }
 
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
+        public static GameObject Instantiate(GameObject original, Transform parent)
         {
             if (IsNull(original))
             {
                 throw new ArgumentException("The Object you want to instantiate is null.");
             }
 
-            GameObject sourceObject = original as GameObject ?? (original as Component)?.gameObject;
-            if (sourceObject == null)
-            {
-                T copy = (T)original.CloneObject();
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
-
-            GameObject clone = GameObjectCloner.Clone(sourceObject, parent);
-            if (original is GameObject)
-            {
-                return clone as T;
-            }
-
-            int index = sourceObject.m_Components.IndexOf((Component)(Object)original);
-            return clone.m_Components[index] as T;
+            return GameObjectCloner.Clone(original, parent);
         }
 
-        internal virtual Object CloneObject()
+        internal Object CloneObject()
         {
             Object copy = (Object)MemberwiseClone();
             copy.ResetIdentity();
@@ -245,13 +230,20 @@ namespace UnityEngine
                 {
                     foreach (FieldInfo field in current.GetFields(DeclaredFields))
                     {
-                        if (!field.IsInitOnly && !field.IsDefined(typeof(NonSerializedAttribute), false) && (field.IsPublic || field.IsDefined(typeof(SerializeField), false))
-                            && IsSerializable(field.FieldType))
+                        if (IsSerializedField(field))
                         {
                             field.SetValue(target, CopyValue(field.GetValue(source), map, depth));
                         }
                     }
                 }
+            }
+
+            /// <summary>A field Unity serializes: public or [SerializeField], not [NonSerialized] or readonly, of a
+            /// serializable type.</summary>
+            internal static bool IsSerializedField(FieldInfo field)
+            {
+                return !field.IsInitOnly && !field.IsDefined(typeof(NonSerializedAttribute), false) && (field.IsPublic || field.IsDefined(typeof(SerializeField), false))
+                    && IsSerializable(field.FieldType);
             }
 
             internal static bool IsSerializable(Type type)
@@ -318,11 +310,18 @@ namespace UnityEngine
                 }
 
                 Type type = value.GetType();
-                object copy = type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null
-                    ? RuntimeHelpers.GetUninitializedObject(type)
-                    : Activator.CreateInstance(type, true);
+                object copy = CreateEmpty(type);
                 CopySerializedFields(value, copy, type, map, depth + 1);
                 return copy;
+            }
+
+            /// <summary>A new instance to fill field by field: through its parameterless constructor when it
+            /// has one, else blank.</summary>
+            internal static object CreateEmpty(Type type)
+            {
+                return type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) == null
+                    ? RuntimeHelpers.GetUninitializedObject(type)
+                    : Activator.CreateInstance(type, true);
             }
         }
     }
@@ -330,11 +329,6 @@ namespace UnityEngine
     /// <summary>Data asset; the stand-in keeps it as a plain object.</summary>
     public class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject
-        {
-            return (T)CreateInstance(typeof(T));
-        }
-
         public static ScriptableObject CreateInstance(Type type)
         {
             ScriptableObject instance = (ScriptableObject)Activator.CreateInstance(type, true);

@@ -47,7 +47,7 @@ namespace UnityEngine
 
     internal static class Physics2D
     {
-        private static readonly Dictionary<long, KeyValuePair<Collider2D, Collider2D>> s_Touching = new Dictionary<long, KeyValuePair<Collider2D, Collider2D>>();
+        private static Dictionary<long, KeyValuePair<Collider2D, Collider2D>> s_Touching = new Dictionary<long, KeyValuePair<Collider2D, Collider2D>>();
 
         internal static void Clear()
         {
@@ -88,40 +88,24 @@ namespace UnityEngine
                 }
             }
 
-            List<KeyValuePair<Collider2D, Collider2D>> exits = new List<KeyValuePair<Collider2D, Collider2D>>();
-            foreach (KeyValuePair<long, KeyValuePair<Collider2D, Collider2D>> pair in s_Touching)
+            Dictionary<long, KeyValuePair<Collider2D, Collider2D>> previous = s_Touching;
+            s_Touching = touching;
+            foreach (KeyValuePair<long, KeyValuePair<Collider2D, Collider2D>> pair in previous)
             {
                 if (!touching.ContainsKey(pair.Key))
                 {
-                    exits.Add(pair.Value);
+                    Send(pair.Value.Key, pair.Value.Value, "OnTriggerExit2D");
+                    Send(pair.Value.Value, pair.Value.Key, "OnTriggerExit2D");
                 }
             }
 
-            List<KeyValuePair<Collider2D, Collider2D>> enters = new List<KeyValuePair<Collider2D, Collider2D>>();
             foreach (KeyValuePair<long, KeyValuePair<Collider2D, Collider2D>> pair in touching)
             {
-                if (!s_Touching.ContainsKey(pair.Key))
+                if (!previous.ContainsKey(pair.Key))
                 {
-                    enters.Add(pair.Value);
+                    Send(pair.Value.Key, pair.Value.Value, "OnTriggerEnter2D");
+                    Send(pair.Value.Value, pair.Value.Key, "OnTriggerEnter2D");
                 }
-            }
-
-            s_Touching.Clear();
-            foreach (KeyValuePair<long, KeyValuePair<Collider2D, Collider2D>> pair in touching)
-            {
-                s_Touching.Add(pair.Key, pair.Value);
-            }
-
-            foreach (KeyValuePair<Collider2D, Collider2D> pair in exits)
-            {
-                Send(pair.Key, pair.Value, "OnTriggerExit2D");
-                Send(pair.Value, pair.Key, "OnTriggerExit2D");
-            }
-
-            foreach (KeyValuePair<Collider2D, Collider2D> pair in enters)
-            {
-                Send(pair.Key, pair.Value, "OnTriggerEnter2D");
-                Send(pair.Value, pair.Key, "OnTriggerEnter2D");
             }
         }
 

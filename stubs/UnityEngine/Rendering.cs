@@ -30,19 +30,12 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Half the visible height in world units.</summary>
-        internal float orthographicSize { get; set; } = Screen.height * 0.5f;
-
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 
-        internal float aspect
-        {
-            get { return Screen.width / (float)Screen.height; }
-        }
-
+        /// <summary>The view is the design screen, one world unit a pixel.</summary>
         public Vector3 ViewportToWorldPoint(Vector3 position)
         {
-            Vector3 local = new Vector3((position.x - 0.5f) * 2f * orthographicSize * aspect, (position.y - 0.5f) * 2f * orthographicSize, position.z);
+            Vector3 local = new Vector3((position.x - 0.5f) * Screen.width, (position.y - 0.5f) * Screen.height, position.z);
             return transform.position + transform.rotation * local;
         }
 

@@ -9,7 +9,6 @@ namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode
     {
-        Single = 0,
         Additive = 1,
     }
 
@@ -18,17 +17,10 @@ namespace UnityEngine.SceneManagement
         private static readonly List<string> s_LoadedScenes = new List<string>();
         private static readonly Dictionary<string, List<GameObject>> s_SceneViews = new Dictionary<string, List<GameObject>>();
 
-        /// <summary>Loads the scene (its shipped views only) by name or path; done at the next frame.</summary>
+        /// <summary>Loads the scene (its shipped views only) by name or path, beside the loaded ones; done at the
+        /// next frame.</summary>
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
-            if (mode == LoadSceneMode.Single)
-            {
-                foreach (string loaded in s_LoadedScenes.ToArray())
-                {
-                    UnloadSceneAsync(loaded);
-                }
-            }
-
             s_LoadedScenes.Add(sceneName);
             // A scene path from the project folder ("Assets/...unity") or from Assets/ without the extension.
             string relative = Path.ChangeExtension(sceneName, null);

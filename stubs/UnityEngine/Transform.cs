@@ -44,11 +44,6 @@ namespace UnityEngine
             return false;
         }
 
-        public void SetParent(Transform parent)
-        {
-            SetParent(parent, true);
-        }
-
         public void SetParent(Transform parent, bool worldPositionStays)
         {
             if (ReferenceEquals(parent, null) || parent.m_Destroyed)
@@ -248,37 +243,27 @@ namespace UnityEngine
     }
 
     /// <summary>UI layout data, kept plain: offsets follow Unity's relation to the anchored position,
-    /// size and pivot; the anchored position sets the local x and y.</summary>
+    /// size and pivot (the centre); the anchored position is the local x and y.</summary>
     public sealed class RectTransform : Transform
     {
-        private Vector2 m_AnchoredPosition;
-
         public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
 
         public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
 
-        internal Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
+        internal Vector2 pivot { get; } = new Vector2(0.5f, 0.5f);
 
         public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
 
         internal Vector2 anchoredPosition
         {
-            get { return m_AnchoredPosition; }
-            set
-            {
-                m_AnchoredPosition = value;
-                localPosition = new Vector3(value.x, value.y, localPosition.z);
-            }
+            get { return localPosition; }
+            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
         }
 
         public Vector3 anchoredPosition3D
         {
-            get { return new Vector3(m_AnchoredPosition.x, m_AnchoredPosition.y, localPosition.z); }
-            set
-            {
-                m_AnchoredPosition = new Vector2(value.x, value.y);
-                localPosition = value;
-            }
+            get { return localPosition; }
+            set { localPosition = value; }
         }
 
         public Vector2 offsetMin
@@ -305,10 +290,8 @@ namespace UnityEngine
 
         internal void CopyLayoutFrom(RectTransform source)
         {
-            m_AnchoredPosition = source.m_AnchoredPosition;
             anchorMin = source.anchorMin;
             anchorMax = source.anchorMax;
-            pivot = source.pivot;
             sizeDelta = source.sizeDelta;
         }
     }

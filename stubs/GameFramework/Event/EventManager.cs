@@ -1,6 +1,6 @@
 // Stand-in for the Game Framework: the event pool. Fire queues an event (from any thread) and the module's
-// Update dispatches the queue on the main thread; FireNow dispatches at once. After dispatch the event
-// arguments go back to the reference pool. Several handlers per id are allowed, the same one twice is not.
+// Update dispatches the queue on the main thread. After dispatch the event arguments go back to the
+// reference pool. Several handlers per id are allowed, the same one twice is not.
 using System;
 using System.Collections.Generic;
 
@@ -15,8 +15,6 @@ namespace GameFramework.Event
         void Unsubscribe(int id, EventHandler<GameEventArgs> handler);
 
         void Fire(object sender, GameEventArgs e);
-
-        void FireNow(object sender, GameEventArgs e);
     }
 
     internal sealed class EventManager : GameFrameworkModule, IEventManager
@@ -89,16 +87,6 @@ namespace GameFramework.Event
             {
                 m_Events.Enqueue(new KeyValuePair<object, GameEventArgs>(sender, e));
             }
-        }
-
-        public void FireNow(object sender, GameEventArgs e)
-        {
-            if (e == null)
-            {
-                throw new GameFrameworkException("Event is invalid.");
-            }
-
-            HandleEvent(sender, e);
         }
 
         /// <summary>

@@ -79,11 +79,6 @@ namespace GameFramework.Fsm
             {
                 throw new GameFrameworkException("FSM states is invalid.");
             }
-
-            foreach (FsmState<T> state in m_States.Values)
-            {
-                state.OnInit(this);
-            }
         }
 
         public T Owner
@@ -168,7 +163,7 @@ namespace GameFramework.Fsm
         }
 
         /// <summary>
-        /// Leaves the current state (isShutdown true) and destroys every state.
+        /// Leaves the current state (isShutdown true) and drops every state and data.
         /// </summary>
         public override void Shutdown()
         {
@@ -182,11 +177,6 @@ namespace GameFramework.Fsm
             {
                 CurrentState.OnLeave(this, true);
                 CurrentState = null;
-            }
-
-            foreach (FsmState<T> state in m_States.Values)
-            {
-                state.OnDestroy(this);
             }
 
             m_States.Clear();

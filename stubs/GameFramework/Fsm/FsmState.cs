@@ -5,10 +5,6 @@ namespace GameFramework.Fsm
 {
     public abstract class FsmState<T> where T : class
     {
-        protected internal virtual void OnInit(IFsm<T> fsm)
-        {
-        }
-
         protected internal virtual void OnEnter(IFsm<T> fsm)
         {
         }
@@ -18,10 +14,6 @@ namespace GameFramework.Fsm
         }
 
         protected internal virtual void OnLeave(IFsm<T> fsm, bool isShutdown)
-        {
-        }
-
-        protected internal virtual void OnDestroy(IFsm<T> fsm)
         {
         }
 

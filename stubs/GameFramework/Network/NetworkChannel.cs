@@ -320,7 +320,7 @@ namespace GameFramework.Network
             {
                 if (customErrorData != null)
                 {
-                    m_Manager.OnCustomError(this, customErrorData);
+                    m_Manager.OnCustomError(this);
                 }
 
                 m_Manager.OnError(this, errorCode, message);

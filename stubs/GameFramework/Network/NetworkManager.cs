@@ -15,7 +15,7 @@ namespace GameFramework.Network
 
         event Action<INetworkChannel, NetworkErrorCode, string> NetworkError;
 
-        event Action<INetworkChannel, object> NetworkCustomError;
+        event Action<INetworkChannel> NetworkCustomError;
 
         bool HasNetworkChannel(string name);
 
@@ -34,7 +34,7 @@ namespace GameFramework.Network
 
         public event Action<INetworkChannel, NetworkErrorCode, string> NetworkError;
 
-        public event Action<INetworkChannel, object> NetworkCustomError;
+        public event Action<INetworkChannel> NetworkCustomError;
 
         public bool HasNetworkChannel(string name)
         {
@@ -83,9 +83,9 @@ namespace GameFramework.Network
             NetworkError?.Invoke(channel, errorCode, errorMessage);
         }
 
-        internal void OnCustomError(INetworkChannel channel, object customErrorData)
+        internal void OnCustomError(INetworkChannel channel)
         {
-            NetworkCustomError?.Invoke(channel, customErrorData);
+            NetworkCustomError?.Invoke(channel);
         }
 
         internal override void Update(float elapseSeconds, float realElapseSeconds)

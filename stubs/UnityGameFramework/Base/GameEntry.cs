@@ -31,15 +31,6 @@ namespace UnityGameFramework.Runtime
             return null;
         }
 
-        /// <summary>
-        /// Forgets every component and shuts the framework modules down (the reset between runs).
-        /// </summary>
-        public static void Shutdown()
-        {
-            s_Components.Clear();
-            GameFramework.GameFrameworkEntry.Shutdown();
-        }
-
         internal static void RegisterComponent(GameFrameworkComponent gameFrameworkComponent)
         {
             if (gameFrameworkComponent == null)

@@ -80,14 +80,14 @@ namespace UnityGameFramework.Runtime
             TextAsset textAsset = asset as TextAsset;
             string errorMessage = textAsset == null ? "Config asset is not a text." : DataTextRows.Parse(textAsset.text, AddConfig);
             GameEventArgs e = errorMessage == null
-                ? (GameEventArgs)LoadConfigSuccessEventArgs.Create(assetName, userData)
-                : LoadConfigFailureEventArgs.Create(assetName, errorMessage, userData);
+                ? (GameEventArgs)LoadConfigSuccessEventArgs.Create(userData)
+                : LoadConfigFailureEventArgs.Create(errorMessage, userData);
             GameEntry.GetComponent<EventComponent>().Fire(this, e);
         }
 
         private void OnLoadConfigFailure(string assetName, LoadResourceStatus status, string errorMessage, object userData)
         {
-            GameEntry.GetComponent<EventComponent>().Fire(this, LoadConfigFailureEventArgs.Create(assetName, errorMessage, userData));
+            GameEntry.GetComponent<EventComponent>().Fire(this, LoadConfigFailureEventArgs.Create(errorMessage, userData));
         }
     }
 
@@ -97,21 +97,17 @@ namespace UnityGameFramework.Runtime
 
         public override int Id => EventId;
 
-        public string ConfigAssetName { get; private set; }
-
         public object UserData { get; private set; }
 
-        internal static LoadConfigSuccessEventArgs Create(string configAssetName, object userData)
+        internal static LoadConfigSuccessEventArgs Create(object userData)
         {
             LoadConfigSuccessEventArgs e = ReferencePool.Acquire<LoadConfigSuccessEventArgs>();
-            e.ConfigAssetName = configAssetName;
             e.UserData = userData;
             return e;
         }
 
         public override void Clear()
         {
-            ConfigAssetName = null;
             UserData = null;
         }
     }
@@ -122,16 +118,13 @@ namespace UnityGameFramework.Runtime
 
         public override int Id => EventId;
 
-        public string ConfigAssetName { get; private set; }
-
         public string ErrorMessage { get; private set; }
 
         public object UserData { get; private set; }
 
-        internal static LoadConfigFailureEventArgs Create(string configAssetName, string errorMessage, object userData)
+        internal static LoadConfigFailureEventArgs Create(string errorMessage, object userData)
         {
             LoadConfigFailureEventArgs e = ReferencePool.Acquire<LoadConfigFailureEventArgs>();
-            e.ConfigAssetName = configAssetName;
             e.ErrorMessage = errorMessage;
             e.UserData = userData;
             return e;
@@ -139,7 +132,6 @@ namespace UnityGameFramework.Runtime
 
         public override void Clear()
         {
-            ConfigAssetName = null;
             ErrorMessage = null;
             UserData = null;
         }

@@ -1,8 +1,7 @@
 // Stand-in for the Game Framework's Unity layer: the download component. AddDownload fetches the uri with
 // HTTP on a background task into the file at the path; its start, progress, success and failure events
-// are fired from the component's Update, on the main thread.
+// are fired through the event component, whose queue hands them to the main thread.
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using System.Net.Http;
 using GameFramework;
@@ -14,7 +13,6 @@ namespace UnityGameFramework.Runtime
     {
         private static readonly HttpClient s_HttpClient = new HttpClient();
 
-        private readonly ConcurrentQueue<GameEventArgs> m_Events = new ConcurrentQueue<GameEventArgs>();
         private int m_Serial;
 
         /// <summary>
@@ -28,7 +26,8 @@ namespace UnityGameFramework.Runtime
             }
 
             int serialId = ++m_Serial;
-            m_Events.Enqueue(DownloadStartEventArgs.Create(serialId, downloadPath, downloadUri));
+            EventComponent eventComponent = GameEntry.GetComponent<EventComponent>();
+            eventComponent.Fire(this, DownloadStartEventArgs.Create(downloadPath, downloadUri));
             System.Threading.Tasks.Task.Run(async () =>
             {
                 try
@@ -45,28 +44,19 @@ namespace UnityGameFramework.Runtime
                             while ((read = await source.ReadAsync(buffer, 0, buffer.Length)) > 0)
                             {
                                 target.Write(buffer, 0, read);
-                                m_Events.Enqueue(DownloadUpdateEventArgs.Create(serialId, (int)target.Length));
+                                eventComponent.Fire(this, DownloadUpdateEventArgs.Create(serialId, (int)target.Length));
                             }
                         }
                     }
 
-                    m_Events.Enqueue(DownloadSuccessEventArgs.Create(serialId));
+                    eventComponent.Fire(this, DownloadSuccessEventArgs.Create(serialId));
                 }
                 catch (Exception exception)
                 {
-                    m_Events.Enqueue(DownloadFailureEventArgs.Create(serialId, downloadPath, downloadUri, exception.Message));
+                    eventComponent.Fire(this, DownloadFailureEventArgs.Create(serialId, downloadPath, downloadUri, exception.Message));
                 }
             });
             return serialId;
-        }
-
-        private void Update()
-        {
-            GameEventArgs e;
-            while (m_Events.TryDequeue(out e))
-            {
-                GameEntry.GetComponent<EventComponent>().Fire(this, e);
-            }
         }
     }
 
@@ -76,16 +66,13 @@ namespace UnityGameFramework.Runtime
 
         public override int Id => EventId;
 
-        public int SerialId { get; private set; }
-
         public string DownloadPath { get; private set; }
 
         public string DownloadUri { get; private set; }
 
-        internal static DownloadStartEventArgs Create(int serialId, string downloadPath, string downloadUri)
+        internal static DownloadStartEventArgs Create(string downloadPath, string downloadUri)
         {
             DownloadStartEventArgs e = ReferencePool.Acquire<DownloadStartEventArgs>();
-            e.SerialId = serialId;
             e.DownloadPath = downloadPath;
             e.DownloadUri = downloadUri;
             return e;
@@ -93,7 +80,6 @@ namespace UnityGameFramework.Runtime
 
         public override void Clear()
         {
-            SerialId = 0;
             DownloadPath = null;
             DownloadUri = null;
         }

@@ -38,10 +38,6 @@ namespace UnityGameFramework.Runtime
 
         public Transform CachedTransform { get; internal set; }
 
-        protected internal virtual void OnInit(object userData)
-        {
-        }
-
         protected internal virtual void OnShow(object userData)
         {
         }

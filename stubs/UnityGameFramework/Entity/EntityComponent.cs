@@ -1,6 +1,6 @@
 // Stand-in for the Game Framework's Unity layer: the entity component. The entity's prefab comes through the
 // resource component (its shipped view file, else a blank placeholder); at that answer an instance of it is made
-// under the entity group and activated, gets an Entity and the logic type, then OnInit, OnShow and
+// under the entity group and activated, gets an Entity and the logic type, then OnShow and
 // ShowEntitySuccessEventArgs (a failed load is logged and the show dropped). Shown entities get OnUpdate every
 // frame; HideEntity calls OnHide (children first) and destroys the instance. Entity groups are objects under
 // the component, made on first use.
@@ -224,9 +224,8 @@ namespace UnityGameFramework.Runtime
             logic.Entity = entity;
             logic.CachedTransform = entityObject.transform;
             m_Entities.Add(entityId, entity);
-            logic.OnInit(showInfo[4]);
             logic.OnShow(showInfo[4]);
-            GameEntry.GetComponent<EventComponent>().Fire(this, ShowEntitySuccessEventArgs.Create(entity, showInfo[4]));
+            GameEntry.GetComponent<EventComponent>().Fire(this, ShowEntitySuccessEventArgs.Create(entity));
         }
     }
 
@@ -238,20 +237,16 @@ namespace UnityGameFramework.Runtime
 
         public Entity Entity { get; private set; }
 
-        public object UserData { get; private set; }
-
-        internal static ShowEntitySuccessEventArgs Create(Entity entity, object userData)
+        internal static ShowEntitySuccessEventArgs Create(Entity entity)
         {
             ShowEntitySuccessEventArgs e = ReferencePool.Acquire<ShowEntitySuccessEventArgs>();
             e.Entity = entity;
-            e.UserData = userData;
             return e;
         }
 
         public override void Clear()
         {
             Entity = null;
-            UserData = null;
         }
     }
 }

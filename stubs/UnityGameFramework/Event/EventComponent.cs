@@ -1,6 +1,5 @@
 // Stand-in for the Game Framework's Unity layer: the event component over the framework's event pool.
-// Fire queues the event (dispatched when the base component next updates the framework), FireNow
-// dispatches at once.
+// Fire queues the event (dispatched when the base component next updates the framework).
 using System;
 using GameFramework;
 using GameFramework.Event;
@@ -35,11 +34,6 @@ namespace UnityGameFramework.Runtime
         public void Fire(object sender, GameEventArgs e)
         {
             m_EventManager.Fire(sender, e);
-        }
-
-        public void FireNow(object sender, GameEventArgs e)
-        {
-            m_EventManager.FireNow(sender, e);
         }
     }
 }

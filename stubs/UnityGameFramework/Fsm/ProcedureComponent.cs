@@ -45,7 +45,7 @@ namespace UnityGameFramework.Runtime
             ProcedureBase[] procedures = new ProcedureBase[AvailableProcedureTypeNames.Length];
             for (int i = 0; i < procedures.Length; i++)
             {
-                Type procedureType = FindType(AvailableProcedureTypeNames[i]);
+                Type procedureType = LoadedTypes.Find(AvailableProcedureTypeNames[i]);
                 if (procedureType == null)
                 {
                     Log.Error("Can not find procedure type '{0}'.", AvailableProcedureTypeNames[i]);
@@ -76,20 +76,6 @@ namespace UnityGameFramework.Runtime
                 m_EntranceProcedureType = null;
                 m_ProcedureManager.StartProcedure(entrance);
             }
-        }
-
-        private static Type FindType(string typeName)
-        {
-            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type type = assembly.GetType(typeName);
-                if (type != null)
-                {
-                    return type;
-                }
-            }
-
-            return null;
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the Game Framework's Unity layer: the localization component. A dictionary is a text file in
 // the layout of DataTextRows (key in the second column, text in the fourth); LoadDictionary reads it through
 // the resource component and answers with LoadDictionarySuccessEventArgs or LoadDictionaryFailureEventArgs.
-using System;
 using System.Collections.Generic;
 using GameFramework;
 using GameFramework.Event;
@@ -25,24 +24,6 @@ namespace UnityGameFramework.Runtime
         {
             string value;
             return key != null && m_Dictionary.TryGetValue(key, out value) ? value : string.Format("<NoKey>{0}", key);
-        }
-
-        public string GetString(string key, params object[] args)
-        {
-            string value;
-            if (key == null || !m_Dictionary.TryGetValue(key, out value))
-            {
-                return string.Format("<NoKey>{0}", key);
-            }
-
-            try
-            {
-                return string.Format(value, args);
-            }
-            catch (FormatException exception)
-            {
-                return string.Format("<Error>{0},{1},{2}", key, value, exception.Message);
-            }
         }
 
         /// <summary>
@@ -74,14 +55,14 @@ namespace UnityGameFramework.Runtime
             TextAsset textAsset = asset as TextAsset;
             string errorMessage = textAsset == null ? "Dictionary asset is not a text." : DataTextRows.Parse(textAsset.text, AddRawString);
             GameEventArgs e = errorMessage == null
-                ? (GameEventArgs)LoadDictionarySuccessEventArgs.Create(assetName, userData)
-                : LoadDictionaryFailureEventArgs.Create(assetName, errorMessage, userData);
+                ? (GameEventArgs)LoadDictionarySuccessEventArgs.Create(userData)
+                : LoadDictionaryFailureEventArgs.Create(errorMessage, userData);
             GameEntry.GetComponent<EventComponent>().Fire(this, e);
         }
 
         private void OnLoadDictionaryFailure(string assetName, LoadResourceStatus status, string errorMessage, object userData)
         {
-            GameEntry.GetComponent<EventComponent>().Fire(this, LoadDictionaryFailureEventArgs.Create(assetName, errorMessage, userData));
+            GameEntry.GetComponent<EventComponent>().Fire(this, LoadDictionaryFailureEventArgs.Create(errorMessage, userData));
         }
     }
 
@@ -91,21 +72,17 @@ namespace UnityGameFramework.Runtime
 
         public override int Id => EventId;
 
-        public string DictionaryAssetName { get; private set; }
-
         public object UserData { get; private set; }
 
-        internal static LoadDictionarySuccessEventArgs Create(string dictionaryAssetName, object userData)
+        internal static LoadDictionarySuccessEventArgs Create(object userData)
         {
             LoadDictionarySuccessEventArgs e = ReferencePool.Acquire<LoadDictionarySuccessEventArgs>();
-            e.DictionaryAssetName = dictionaryAssetName;
             e.UserData = userData;
             return e;
         }
 
         public override void Clear()
         {
-            DictionaryAssetName = null;
             UserData = null;
         }
     }
@@ -116,16 +93,13 @@ namespace UnityGameFramework.Runtime
 
         public override int Id => EventId;
 
-        public string DictionaryAssetName { get; private set; }
-
         public string ErrorMessage { get; private set; }
 
         public object UserData { get; private set; }
 
-        internal static LoadDictionaryFailureEventArgs Create(string dictionaryAssetName, string errorMessage, object userData)
+        internal static LoadDictionaryFailureEventArgs Create(string errorMessage, object userData)
         {
             LoadDictionaryFailureEventArgs e = ReferencePool.Acquire<LoadDictionaryFailureEventArgs>();
-            e.DictionaryAssetName = dictionaryAssetName;
             e.ErrorMessage = errorMessage;
             e.UserData = userData;
             return e;
@@ -133,7 +107,6 @@ namespace UnityGameFramework.Runtime
 
         public override void Clear()
         {
-            DictionaryAssetName = null;
             ErrorMessage = null;
             UserData = null;
         }

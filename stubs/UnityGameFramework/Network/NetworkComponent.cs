@@ -17,7 +17,7 @@ namespace UnityGameFramework.Runtime
             m_NetworkManager.NetworkClosed += channel => Fire(NetworkClosedEventArgs.Create(channel));
             m_NetworkManager.NetworkMissHeartBeat += (channel, missCount) => Fire(NetworkMissHeartBeatEventArgs.Create(channel, missCount));
             m_NetworkManager.NetworkError += (channel, errorCode, errorMessage) => Fire(NetworkErrorEventArgs.Create(channel, errorCode, errorMessage));
-            m_NetworkManager.NetworkCustomError += (channel, customErrorData) => Fire(NetworkCustomErrorEventArgs.Create(channel, customErrorData));
+            m_NetworkManager.NetworkCustomError += channel => Fire(NetworkCustomErrorEventArgs.Create(channel));
         }
 
         public bool HasNetworkChannel(string name)

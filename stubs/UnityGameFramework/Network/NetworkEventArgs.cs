@@ -109,20 +109,16 @@ namespace UnityGameFramework.Runtime
 
         public INetworkChannel NetworkChannel { get; private set; }
 
-        public object CustomErrorData { get; private set; }
-
-        internal static NetworkCustomErrorEventArgs Create(INetworkChannel networkChannel, object customErrorData)
+        internal static NetworkCustomErrorEventArgs Create(INetworkChannel networkChannel)
         {
             NetworkCustomErrorEventArgs e = ReferencePool.Acquire<NetworkCustomErrorEventArgs>();
             e.NetworkChannel = networkChannel;
-            e.CustomErrorData = customErrorData;
             return e;
         }
 
         public override void Clear()
         {
             NetworkChannel = null;
-            CustomErrorData = null;
         }
     }
 }

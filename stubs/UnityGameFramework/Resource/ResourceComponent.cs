@@ -23,7 +23,6 @@ namespace UnityGameFramework.Runtime
         private readonly Queue<Action> m_Pending = new Queue<Action>();
         private readonly Dictionary<string, GameObject> m_Prefabs = new Dictionary<string, GameObject>();
         private DefaultResourceHelper m_ResourceHelper;
-        private string m_CurrentVariant;
 
         /// <summary>
         /// The helper that releases unloaded assets, created in Start (full type name).
@@ -36,12 +35,7 @@ namespace UnityGameFramework.Runtime
 
         private void Start()
         {
-            Type helperType = null;
-            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                helperType = helperType ?? assembly.GetType(ResourceHelperTypeName);
-            }
-
+            Type helperType = LoadedTypes.Find(ResourceHelperTypeName);
             if (helperType == null || !typeof(DefaultResourceHelper).IsAssignableFrom(helperType))
             {
                 Log.Error("Can not create resource helper '{0}'.", ResourceHelperTypeName);
@@ -72,9 +66,11 @@ namespace UnityGameFramework.Runtime
             m_Pending.Enqueue(() => initResourcesCompleteCallback());
         }
 
+        /// <summary>
+        /// The stand-in's assets have no variants, so the choice changes nothing.
+        /// </summary>
         public void SetCurrentVariant(string currentVariant)
         {
-            m_CurrentVariant = currentVariant;
         }
 
         public void LoadAsset(string assetName, LoadAssetCallbacks loadAssetCallbacks)
@@ -182,13 +178,7 @@ namespace UnityGameFramework.Runtime
                     typeName = document.RootElement.GetProperty("m_Script").GetString();
                 }
 
-                Type type = null;
-                foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    type = type ?? assembly.GetType(typeName);
-                }
-
-                placeholder = ScriptableObject.CreateInstance(type);
+                placeholder = ScriptableObject.CreateInstance(LoadedTypes.Find(typeName));
                 JsonUtility.FromJsonOverwrite(json, placeholder);
             }
             else if (assetType != null && typeof(ScriptableObject).IsAssignableFrom(assetType))

@@ -1,7 +1,7 @@
 // Stand-in for the Game Framework's Unity layer: the UI component. A form's asset comes through the
 // resource component (its shipped view file, else a blank placeholder); the form is an instance of it,
 // built at that answer: UIForm plus its logic (the placeholder's own UIFormLogic, else one of type
-// UIFormLogicTypeName), then OnInit, OnOpen and OpenUIFormSuccessEventArgs. Closing calls OnClose, fires
+// UIFormLogicTypeName), then OnOpen and OpenUIFormSuccessEventArgs. Closing calls OnClose, fires
 // CloseUIFormCompleteEventArgs and destroys the object unless its instance is locked (then it is only hidden).
 using System;
 using System.Collections.Generic;
@@ -135,7 +135,7 @@ namespace UnityGameFramework.Runtime
                 uiForm.Logic.OnClose(false, uiForm.UserData);
             }
 
-            GameEntry.GetComponent<EventComponent>().Fire(this, CloseUIFormCompleteEventArgs.Create(serialId, uiForm.UserData));
+            GameEntry.GetComponent<EventComponent>().Fire(this, CloseUIFormCompleteEventArgs.Create(serialId));
             uiForm.gameObject.SetActive(false);
             if (!uiForm.InstanceLocked)
             {
@@ -193,31 +193,27 @@ namespace UnityGameFramework.Runtime
             }
 
             UIForm uiForm = formObject.AddComponent<UIForm>();
-            uiForm.Initialize(serialId, uiFormAssetName, uiGroupName, logic, openInfo[2]);
+            uiForm.Initialize(serialId, uiFormAssetName, logic, openInfo[2]);
             m_Forms.Add(uiForm);
             if (logic != null)
             {
                 logic.UIForm = uiForm;
                 logic.CachedTransform = formObject.transform;
-                logic.OnInit(openInfo[2]);
                 logic.OnOpen(openInfo[2]);
             }
 
-            GameEntry.GetComponent<EventComponent>().Fire(this, OpenUIFormSuccessEventArgs.Create(uiForm, openInfo[2]));
+            GameEntry.GetComponent<EventComponent>().Fire(this, OpenUIFormSuccessEventArgs.Create(uiForm));
         }
 
         private static Type FindType(string typeName)
         {
-            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            Type type = LoadedTypes.Find(typeName);
+            if (type == null)
             {
-                Type type = assembly.GetType(typeName);
-                if (type != null)
-                {
-                    return type;
-                }
+                throw new GameFrameworkException(string.Format("Can not find type '{0}'.", typeName));
             }
 
-            throw new GameFrameworkException(string.Format("Can not find type '{0}'.", typeName));
+            return type;
         }
     }
 }

@@ -12,20 +12,16 @@ namespace UnityGameFramework.Runtime
 
         public UIForm UIForm { get; private set; }
 
-        public object UserData { get; private set; }
-
-        internal static OpenUIFormSuccessEventArgs Create(UIForm uiForm, object userData)
+        internal static OpenUIFormSuccessEventArgs Create(UIForm uiForm)
         {
             OpenUIFormSuccessEventArgs e = ReferencePool.Acquire<OpenUIFormSuccessEventArgs>();
             e.UIForm = uiForm;
-            e.UserData = userData;
             return e;
         }
 
         public override void Clear()
         {
             UIForm = null;
-            UserData = null;
         }
     }
 
@@ -37,20 +33,16 @@ namespace UnityGameFramework.Runtime
 
         public int SerialId { get; private set; }
 
-        public object UserData { get; private set; }
-
-        internal static CloseUIFormCompleteEventArgs Create(int serialId, object userData)
+        internal static CloseUIFormCompleteEventArgs Create(int serialId)
         {
             CloseUIFormCompleteEventArgs e = ReferencePool.Acquire<CloseUIFormCompleteEventArgs>();
             e.SerialId = serialId;
-            e.UserData = userData;
             return e;
         }
 
         public override void Clear()
         {
             SerialId = 0;
-            UserData = null;
         }
     }
 }

@@ -12,17 +12,14 @@ namespace UnityGameFramework.Runtime
 
         public UIFormLogic Logic { get; private set; }
 
-        internal string UIGroupName { get; private set; }
-
         internal object UserData { get; private set; }
 
         internal bool InstanceLocked { get; set; }
 
-        internal void Initialize(int serialId, string uiFormAssetName, string uiGroupName, UIFormLogic logic, object userData)
+        internal void Initialize(int serialId, string uiFormAssetName, UIFormLogic logic, object userData)
         {
             SerialId = serialId;
             UIFormAssetName = uiFormAssetName;
-            UIGroupName = uiGroupName;
             Logic = logic;
             UserData = userData;
         }
@@ -33,10 +30,6 @@ namespace UnityGameFramework.Runtime
         public UIForm UIForm { get; internal set; }
 
         public Transform CachedTransform { get; internal set; }
-
-        protected internal virtual void OnInit(object userData)
-        {
-        }
 
         protected internal virtual void OnOpen(object userData)
         {

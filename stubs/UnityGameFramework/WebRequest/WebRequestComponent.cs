@@ -1,8 +1,7 @@
 // Stand-in for the Game Framework's Unity layer: the web request component. AddWebRequest GETs the uri
-// with HTTP on a background task; its start, success and failure events are fired from the component's
-// Update, on the main thread.
+// with HTTP on a background task; its start, success and failure events are fired through the event
+// component, whose queue hands them to the main thread.
 using System;
-using System.Collections.Concurrent;
 using System.Net.Http;
 using GameFramework;
 using GameFramework.Event;
@@ -13,7 +12,6 @@ namespace UnityGameFramework.Runtime
     {
         private static readonly HttpClient s_HttpClient = new HttpClient();
 
-        private readonly ConcurrentQueue<GameEventArgs> m_Events = new ConcurrentQueue<GameEventArgs>();
         private int m_Serial;
 
         /// <summary>
@@ -27,7 +25,8 @@ namespace UnityGameFramework.Runtime
             }
 
             int serialId = ++m_Serial;
-            m_Events.Enqueue(WebRequestStartEventArgs.Create(serialId, webRequestUri, userData));
+            EventComponent eventComponent = GameEntry.GetComponent<EventComponent>();
+            eventComponent.Fire(this, WebRequestStartEventArgs.Create(serialId, webRequestUri));
             System.Threading.Tasks.Task.Run(async () =>
             {
                 try
@@ -36,24 +35,15 @@ namespace UnityGameFramework.Runtime
                     {
                         response.EnsureSuccessStatusCode();
                         byte[] bytes = await response.Content.ReadAsByteArrayAsync();
-                        m_Events.Enqueue(WebRequestSuccessEventArgs.Create(serialId, webRequestUri, bytes, userData));
+                        eventComponent.Fire(this, WebRequestSuccessEventArgs.Create(serialId, webRequestUri, bytes, userData));
                     }
                 }
-                catch (Exception exception)
+                catch (Exception)
                 {
-                    m_Events.Enqueue(WebRequestFailureEventArgs.Create(serialId, webRequestUri, exception.Message, userData));
+                    eventComponent.Fire(this, WebRequestFailureEventArgs.Create());
                 }
             });
             return serialId;
-        }
-
-        private void Update()
-        {
-            GameEventArgs e;
-            while (m_Events.TryDequeue(out e))
-            {
-                GameEntry.GetComponent<EventComponent>().Fire(this, e);
-            }
         }
     }
 
@@ -67,14 +57,11 @@ namespace UnityGameFramework.Runtime
 
         public string WebRequestUri { get; private set; }
 
-        public object UserData { get; private set; }
-
-        internal static WebRequestStartEventArgs Create(int serialId, string webRequestUri, object userData)
+        internal static WebRequestStartEventArgs Create(int serialId, string webRequestUri)
         {
             WebRequestStartEventArgs e = ReferencePool.Acquire<WebRequestStartEventArgs>();
             e.SerialId = serialId;
             e.WebRequestUri = webRequestUri;
-            e.UserData = userData;
             return e;
         }
 
@@ -82,7 +69,6 @@ namespace UnityGameFramework.Runtime
         {
             SerialId = 0;
             WebRequestUri = null;
-            UserData = null;
         }
     }
 
@@ -130,30 +116,13 @@ namespace UnityGameFramework.Runtime
 
         public override int Id => EventId;
 
-        public int SerialId { get; private set; }
-
-        public string WebRequestUri { get; private set; }
-
-        public string ErrorMessage { get; private set; }
-
-        public object UserData { get; private set; }
-
-        internal static WebRequestFailureEventArgs Create(int serialId, string webRequestUri, string errorMessage, object userData)
+        internal static WebRequestFailureEventArgs Create()
         {
-            WebRequestFailureEventArgs e = ReferencePool.Acquire<WebRequestFailureEventArgs>();
-            e.SerialId = serialId;
-            e.WebRequestUri = webRequestUri;
-            e.ErrorMessage = errorMessage;
-            e.UserData = userData;
-            return e;
+            return ReferencePool.Acquire<WebRequestFailureEventArgs>();
         }
 
         public override void Clear()
         {
-            SerialId = 0;
-            WebRequestUri = null;
-            ErrorMessage = null;
-            UserData = null;
         }
     }
 }

@@ -9,8 +9,10 @@
 //                                      every procedure of src with ProcedureLaunch as the entrance.
 //   Tick(deltaSeconds)                 one frame (Awake ran at build, Start and Update run in the frames); a
 //                                      procedure change is logged as "Procedure: X" (the survive result with its
-//                                      status) and kept in Procedures; the battle is logged by BattleLog, and each
-//                                      tip the tips form opens with as "Tip: X".
+//                                      status) and kept in Procedures; the battle is logged by BattleLog, each
+//                                      tip the tips form opens with as "Tip: X", each Lua message box as
+//                                      "Message box <serial>: <text>" and the check-version view's box, when shown
+//                                      or when its text changes, as "Check version box: <text>".
 //   CurrentProcedure, Procedures       the name of the current procedure, and of each one entered, in order.
 //   FireLuaEvent(line)                 "FIELD [p1 [p2 [p3]]]": fires LuaCSharpEventArgs with LuaEventID.FIELD, as
 //                                      the Lua UI would: integer words in Param1..3, every word in Param (an int
@@ -19,6 +21,9 @@
 //                                      calls C# through xLua (static, else on Singleton<Type>.Instance), e.g.
 //                                      "NoviceGuideManager.StartBossNoviceGuide"; enums by name; logs a result;
 //                                      false if no such method takes that many arguments.
+//   Click(line)                        "click <path>": presses the Button of the active GameObject at that path,
+//                                      as a tap would (its onClick); reports a path without one; false if the
+//                                      line is not a click.
 //   DoRecharge(line)                   "DoRecharge <payChannelType> <productType> <productId> <price> <productName>":
 //                                      GameEntry.Recharge.DoRecharge with that DoPaySingleItemInfo, as the Lua shop
 //                                      calls it; false if the line is not one.
@@ -32,6 +37,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using GameFramework;
 using UnityEngine;
+using UnityEngine.UI;
 using UnityGameFramework.Runtime;
 
 namespace Galvaro.Run
@@ -55,6 +61,7 @@ namespace Galvaro.Run
         };
 
         private readonly List<string> m_Procedures = new List<string>();
+        private string m_CheckVersionBoxText;
 
         public GameHost(string projectFolder)
         {
@@ -145,6 +152,7 @@ namespace Galvaro.Run
         public void Tick(float deltaSeconds)
         {
             EngineLoop.Tick(deltaSeconds);
+            LogCheckVersionBox();
             if (GameEntry.Procedure == null || GameEntry.Procedure.CurrentProcedure == null)
             {
                 return;
@@ -165,14 +173,36 @@ namespace Galvaro.Run
         }
 
         /// <summary>
-        /// The tips form's text, in place of what its Lua script (not in the project) would show.
+        /// The text of the check-version view's box (C# UI), once each time it is shown or changes while shown.
+        /// </summary>
+        private void LogCheckVersionBox()
+        {
+            GameObject box = GameObject.Find("CanvasCheckVersion/UICheckVersion/UIMessageBox");
+            string text = box?.transform.Find("LabelContent")?.GetComponent<Text>()?.text;
+            if (!string.IsNullOrEmpty(text) && text != m_CheckVersionBoxText)
+            {
+                Console.WriteLine("Check version box: " + text);
+            }
+
+            m_CheckVersionBoxText = text;
+        }
+
+        /// <summary>
+        /// The tips form's and the message box form's text, in place of what their Lua scripts (not in the project)
+        /// would show; the box's serial id is what EVENT_UI_COMMONBOX_CLOSE answers it with.
         /// </summary>
         private static void OnOpenUIFormSuccess(object sender, GameFramework.Event.GameEventArgs e)
         {
-            LuaForm form = ((OpenUIFormSuccessEventArgs)e).UIForm.Logic as LuaForm;
+            UIForm uiForm = ((OpenUIFormSuccessEventArgs)e).UIForm;
+            LuaForm form = uiForm.Logic as LuaForm;
             if (form != null && form.FormID == Constant.UIFormID.UITipsForm)
             {
                 Console.WriteLine("Tip: " + form.FormUserData);
+            }
+            else if (form != null && form.FormID == Constant.UIFormID.UIMessageBoxForm)
+            {
+                object[] values = form.FormUserData as object[] ?? new[] { form.FormUserData };
+                Console.WriteLine("Message box {0}: {1}", uiForm.SerialId, values.OfType<string>().FirstOrDefault());
             }
         }
 
@@ -219,6 +249,27 @@ namespace Galvaro.Run
             if (method.ReturnType != typeof(void))
             {
                 Console.WriteLine("{0}: {1}", words[0], result);
+            }
+
+            return true;
+        }
+
+        public bool Click(string line)
+        {
+            string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length != 2 || words[0] != "click")
+            {
+                return false;
+            }
+
+            Button button = GameObject.Find(words[1])?.GetComponent<Button>();
+            if (button == null)
+            {
+                Console.WriteLine("No active GameObject with a Button at " + words[1]);
+            }
+            else
+            {
+                button.onClick.Invoke();
             }
 
             return true;

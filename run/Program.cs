@@ -2,7 +2,8 @@
 // where run/ was built, see GameHost.FindProjectFolder), --seconds <n> (how long to run), --fps <n>. Each
 // line on standard input names a LuaEventID field and up to three parameters, fired as the Lua UI would
 // (GameHost.FireLuaEvent), or a C# method the Lua UI calls, with its arguments (GameHost.CallFromLua), or
-// "DoRecharge <payChannelType> <productType> <productId> <price> <productName>" (GameHost.DoRecharge).
+// "DoRecharge <payChannelType> <productType> <productId> <price> <productName>" (GameHost.DoRecharge), or
+// "click <path>", a tap on a C# view's button (GameHost.Click).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -66,9 +67,9 @@ namespace Galvaro.Run
                 last = now;
                 while (lines.TryDequeue(out string line))
                 {
-                    if (line.Trim().Length > 0 && !host.FireLuaEvent(line) && !host.CallFromLua(line) && !host.DoRecharge(line))
+                    if (line.Trim().Length > 0 && !host.FireLuaEvent(line) && !host.CallFromLua(line) && !host.DoRecharge(line) && !host.Click(line))
                     {
-                        Console.WriteLine("Not a LuaEventID line or C# call: " + line);
+                        Console.WriteLine("Not a LuaEventID line, C# call or click: " + line);
                     }
                 }
 

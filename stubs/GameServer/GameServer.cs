@@ -2,6 +2,7 @@
 // speaks the client's framing (4-byte little-endian length, then a protobuf FishingPacket whose `serialized` field
 // holds the inner message) and answers each request from the request and the accounts it keeps: money goes down
 // by each shot's bet and up by the killed enemy's table gold times that bet (DTEnemyAircraftData.json).
+// A second login of an account kicks out the connection that held it.
 // Tests: new GameServer(projectFolder), Start(port), SetMoney, KickOut, DropConnections, Stop. By hand:
 // `dotnet run --project stubs/GameServer -- [port (9401)] [folder holding Assets/]`.
 using System;
@@ -138,7 +139,7 @@ namespace Galvaro.Server
         }
 
         /// <summary>
-        /// Sends the kick-out 40027 to every logged-in connection.
+        /// Sends the kick-out 40027 to every logged-in connection, which no longer holds its account.
         /// </summary>
         public void KickOut(int escapeType)
         {
@@ -146,9 +147,15 @@ namespace Galvaro.Server
             {
                 foreach (Session session in m_Sessions.FindAll(s => s.Account != null))
                 {
-                    Send(session, 40027, new FishingKickOut { escapeType = escapeType });
+                    KickOut(session, escapeType);
                 }
             }
+        }
+
+        private void KickOut(Session session, int escapeType)
+        {
+            Send(session, 40027, new FishingKickOut { escapeType = escapeType });
+            session.Account = null;
         }
 
         /// <summary>
@@ -372,6 +379,16 @@ namespace Galvaro.Server
             {
                 Send(session, 20002, new LoginResponse { result = 2 });
                 return;
+            }
+
+            // A connection that holds this account is kicked out, as the game's server does when the account logs in
+            // from another device. escapeType 0: the client's handler (kFishServerKickOutResHandler) treats every
+            // escapeType alike, handing it on unread in EVENT_KICKOUT_BYSERVER, which is itself this case (the account
+            // taken over by another login); 0 is the message's default.
+            foreach (Session other in m_Sessions.FindAll(s => s != session && s.Account == account))
+            {
+                Log?.WriteLine("GameServer: {0} logged in again, the earlier connection is kicked out", name);
+                KickOut(other, 0);
             }
 
             session.Account = account;

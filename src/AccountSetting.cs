@@ -100,6 +100,9 @@ namespace Galvaro
             foreach (var account in mLisAccount)
             {
                 nSection++;
+                account.mAccountID = new SettingValue((AccountDataName + nSection.ToString()), "Account.AccountID", account.mAccountID.Value, null);
+                account.mPassword = new SettingValue((AccountDataName + nSection.ToString()), "Account.Password", account.mPassword.Value, null);
+                account.mUserName = new SettingValue((AccountDataName + nSection.ToString()), "Account.UserName", account.mUserName.Value, null);
                 m_SettingData.SetString(AccountDataName + nSection.ToString(), "Account.AccountID", account.mAccountID.Value, false);
                 m_SettingData.SetString(AccountDataName + nSection.ToString(), "Account.Password", account.mPassword.Value, false);
                 m_SettingData.SetString(AccountDataName + nSection.ToString(), "Account.UserName", account.mUserName.Value, false);

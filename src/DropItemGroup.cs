@@ -120,12 +120,14 @@ namespace Galvaro
                 targetTransform = GameEntry.GameLogic.CurrentBattleLogic.PlayerAircraftMgr.PlayerAircraft.CachedTransform;
             }
             
-            // Type 7 is added straight away with a form and spawns nothing. Nothing calls the
-            // finish method, so the task is never marked complete here.
+            // Type 7 is added straight away with a form and spawns nothing, so the drop is
+            // finished here and its task cancelled, as completing it would add the items again.
             if (mItemType == 7)   //大炮皮肤不显示道具下落
             {
                 UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIObtainForm, new object[] { mItemCount });
                 GameEntry.GameData.PlayerData.AddItemCount(mItemType,mItemCount);
+                mIsDropFinished = true;
+                mDropTask.ForceCancel();
                 return;
             }
                 

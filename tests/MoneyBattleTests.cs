@@ -66,6 +66,27 @@ namespace Galvaro.Tests
             }
         }
 
+        [Fact]
+        public void RedPacketDropIsAddedOnce()
+        {
+            using (ServerGame game = new ServerGame())
+            {
+                EnterRoom(game, "ida");
+                PlayerDataModel player = GameEntry.GameData.PlayerData;
+                long count = player.Redpacket;
+
+                // As BattleServerHandler hands on a kill's reward item; item 7 is added at once, with its form.
+                GameEntry.GameLogic.BattleMoneyLogic.DropManager.DropTargetItem(7, 3, UnityEngine.Vector2.zero);
+                game.RunUntil(() => false, 1);
+                Assert.Equal(count + 3, player.Redpacket);
+
+                // Leaving completes the drop tasks still open.
+                Assert.True(game.Host.FireLuaEvent("EVENT_UI_MONEYBATTLE_RETURNLOBBY"));
+                Assert.True(game.RunUntil(() => GameEntry.GameLogic.CurrentBattleLogic == null));
+                Assert.Equal(count + 3, player.Redpacket);
+            }
+        }
+
         /// <summary>
         /// Logs in, enters room 1 and runs until the server's 40012 answer has set the gun.
         /// </summary>

@@ -53,8 +53,15 @@ namespace Galvaro
             switch (displayType)
             {
                 case GameEnumType.EFFECT_DISPLAY_TYPE.EDT_REFUSE_OTHER:
-                    // A refusing effect removes itself at once whenever it registers.
-                    logic.OnRemove();
+                    // A refusing effect removes itself when another effect of its type is already present.
+                    if (list.Count > 1)
+                    {
+                        logic.OnRemove();
+                    }
+                    else
+                    {
+                        logic.Show();
+                    }
                     break;
                 case GameEnumType.EFFECT_DISPLAY_TYPE.EDT_CHANGE_TO_OTHER:
                     // Walks backwards so removals that shrink the list do not skip entries.

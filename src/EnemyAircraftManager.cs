@@ -204,7 +204,7 @@ namespace Galvaro
                     else
                     {
                         // Only the first group with a matching MainID is notified.
-                        break;
+                        return;
                     }
                 }
             }

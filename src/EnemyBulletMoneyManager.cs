@@ -16,7 +16,7 @@ namespace Galvaro
 
         protected override void RemoveEvents()
         {
-            base.AddEvents();
+            base.RemoveEvents();
             GameEntry.Event.Unsubscribe(PauseLogicEventArgs.EventId, OnPauseGame);
         }
 

@@ -56,8 +56,9 @@ namespace Galvaro
                 return;
             }
 
-            if (mFramerate > 0)
+            if (mFramerate != 0)
             {
+                mCurrentFramerate = mFramerate;
                 var realTime = mIsIgnoreTimeScale ? Time.unscaledTime : Time.time;
                 var t = Mathf.Abs(1 / mFramerate);
                 if (realTime - mTimer > t)
@@ -104,7 +105,7 @@ namespace Galvaro
                     return;
                 }
             }
-            mCurrentFrameIndex = nextFrameIndex % mFrames.Length;
+            mCurrentFrameIndex = (nextFrameIndex + mFrames.Length) % mFrames.Length;
             if (mImage != null)
             {
                 mImage.sprite = mFrames[mCurrentFrameIndex];

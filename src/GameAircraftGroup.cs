@@ -134,6 +134,11 @@ namespace Galvaro
                     if ((mGroupFlag & flag) == 0)
                     {
                         //这条鱼不生成
+                        if (mSubIDIndex >= mScript.GetFishCountInScript())
+                        {
+                            AllFishCreated = true;
+                            break;
+                        }
                         continue;
                     }
                 }

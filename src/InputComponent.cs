@@ -83,14 +83,7 @@ namespace Galvaro
                 }
                 else if (Input.GetTouch(0).phase == TouchPhase.Ended)
                 {
-                    if(Input.touchCount > 1)
-                    {
-                        m_bTouch = false;
-                    }
-                    else
-                    {
-                        m_bTouch = true;
-                    }
+                    m_bTouch = false;
                     // The end event uses the position stored at the last begin or move, not the
                     // point where the finger lifted.
                     GameEntry.Event.Fire(this, InputEventArgs.Create(vec, GameEnumType.TOUCH_TYPE.TT_TOUCHEND));

@@ -95,7 +95,10 @@ namespace Galvaro
         protected override void OnComplete(string reason)
         {
             base.OnComplete(reason);
-            m_CompleteAction(this, reason);
+            if (m_CompleteAction != null)
+            {
+                m_CompleteAction(this, reason);
+            }
         }
         //----------------------------------------------------------------------------------------
         protected override void OnFailure(string reason)

@@ -460,7 +460,7 @@ namespace Galvaro
         static public bool IsStrVerifyCodeType(string strCode)
         {
             //判断输入的验证码是否是四位数字
-            if (strCode.Length == 4 && IsDigit(strCode))
+            if (strCode.Length == 4 && JudgeStringType(strCode) == StringType.OnlyDigital)
             {
                 return true;
             }

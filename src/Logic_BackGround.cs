@@ -42,7 +42,10 @@ namespace Galvaro
             bg1PosY = bg1.position.y;
             bg2PosY = bg2.position.y;
 
-            GameEntry.Event.Subscribe(LuaEventID.EVENT_BATTLE_CHANGE_BACKGROUND, OnBackgroundChange);
+            if (!GameEntry.Event.Check(LuaEventID.EVENT_BATTLE_CHANGE_BACKGROUND, OnBackgroundChange))
+            {
+                GameEntry.Event.Subscribe(LuaEventID.EVENT_BATTLE_CHANGE_BACKGROUND, OnBackgroundChange);
+            }
         }
 
         public void OnBackgroundChange(object sender, GameEventArgs e)
@@ -82,7 +85,7 @@ namespace Galvaro
 
         void Update()
         {
-            Vector3 translation = Vector3.up * Time.deltaTime * mSpeed;
+            Vector3 translation = Vector3.down * Time.deltaTime * mSpeed;
             bg1.Translate(translation);
             bg2.Translate(translation);
 

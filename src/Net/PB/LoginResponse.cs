@@ -30,12 +30,22 @@ namespace Galvaro.Net.PB
     /// this stores a value rather than null. After Clear, gameserveripaddressSpecified,
     /// speakerCountSpecified, isGuestSpecified and the others read true. Those fields are then
     /// written as 0, false or -1 instead of being omitted. String and message fields set to null do
-    /// become unspecified.
+    /// become unspecified, as do update and feedback, and the lists are emptied.
     /// </summary>
     public override void Clear()
     {
       result = 0;
       basicUserInfo = null;
+      _gameInfo.Clear();
+      updateSpecified = false;
+      feedbackSpecified = false;
+      _newGameInfo.Clear();
+      _roomConfig.Clear();
+      _tournamentRoomStatus.Clear();
+      _tvTournamentInfo.Clear();
+      _newGameTypeFlag.Clear();
+      _hotGameTypeFlag.Clear();
+      _moduleUpdateInfo.Clear();
       detailUserInfo = null;
       updateURL = null;
       iOSUpdateURL = null;

@@ -76,6 +76,35 @@ namespace Galvaro.Tests
         }
 
         [Fact]
+        public void FailedReconnectBoxAnswersOnlyItsOwnClose()
+        {
+            using (ServerGame game = new ServerGame())
+            {
+                game.Login("nina", "secret1");
+                Assert.True(game.Reached("ProcedureLobbyMain"));
+                int box = 0;
+                GameEntry.Event.Subscribe(OpenUIFormSuccessEventArgs.EventId, (s, e) =>
+                {
+                    UIForm form = ((OpenUIFormSuccessEventArgs)e).UIForm;
+                    if ((form.Logic as LuaForm)?.FormID == Constant.UIFormID.UIMessageBoxForm)
+                    {
+                        box = form.SerialId;
+                    }
+                });
+
+                game.Server.Stop();
+                Assert.True(game.RunUntil(() => box != 0, 60));
+
+                // Another box's close, with its right button, leaves the failed reconnect's box waiting.
+                Assert.True(game.Host.FireLuaEvent("EVENT_UI_COMMONBOX_CLOSE " + (box + 1) + " 1"));
+                game.RunUntil(() => false, 1);
+                Assert.Equal("ProcedureLobbyMain", game.Host.CurrentProcedure);
+                Assert.True(game.Host.FireLuaEvent("EVENT_UI_COMMONBOX_CLOSE " + box + " 1"));
+                Assert.True(game.Reached("ProcedureLogin"));
+            }
+        }
+
+        [Fact]
         public void ServerClosingTheSocketReconnectsAndLogsInAgain()
         {
             using (ServerGame game = new ServerGame())

@@ -225,15 +225,18 @@ namespace Galvaro.Net
                 }
                 else if (mReconnectNetFailedMBSerialID != null)
                 {
-                    if (luaCSE.Param2 == 0)
+                    if (luaCSE.Param1 == mReconnectNetFailedMBSerialID.Value)
                     {
-                        CheckConnectNetAndStartLogin(true, true);
+                        if (luaCSE.Param2 == 0)
+                        {
+                            CheckConnectNetAndStartLogin(true, true);
+                        }
+                        else if (luaCSE.Param2 == 1)
+                        {
+                            GameEntry.GameLogic.SeqLogic.EventSequence.AddOneEvent(CommonEventArgs.Create(LuaEventID.EVENT_RETURN_LOGIN, null, 0, 0, 0));
+                        }
+                        mReconnectNetFailedMBSerialID = null;
                     }
-                    else if (luaCSE.Param2 == 1)
-                    {
-                        GameEntry.GameLogic.SeqLogic.EventSequence.AddOneEvent(CommonEventArgs.Create(LuaEventID.EVENT_RETURN_LOGIN, null, 0, 0, 0));
-                    }
-                    mReconnectNetFailedMBSerialID = null;
                 }
             }
         }

@@ -42,6 +42,8 @@ namespace Galvaro.Net
                     Singleton<NetworkChannelHelper>.Instance.BeginConnectAddress();
                 } else if (!Singleton<NetworkChannelHelper>.Instance.NetworkChannel.Connected) {
                     Singleton<NetworkChannelHelper>.Instance.BeginConnectAddress();
+                } else {
+                    mReceiveNetSate = true;
                 }
                 // Reported right after the connect starts, whether or not a connect was begun.
                 netStateOwner.SetData<VarInt>("RECONNECT_CURSTATUS", (int)RECONNECT_STATUS.RECONNECT_STATE_CONNECT_NET);

@@ -198,14 +198,13 @@ namespace Galvaro
         {
             get
             {
-                // The getter reads item 7 from the item store. The setter compares against the raw
-                // field, which only SetPlayerServerBasicDataInfo writes, so a reassignment equal
-                // to that field is skipped even when the item count differs.
+                // The getter reads item 7 from the item store. The setter compares against that
+                // same item count, so an assignment is skipped only when the count already matches.
                 return GetItemCount(7);
             }
             set
             {
-                if (mPlayerDataInfo.Redpacket != value)
+                if (GetItemCount(7) != value)
                 {
                     // The long is cast to int, so counts beyond int range wrap before they are
                     // stored.

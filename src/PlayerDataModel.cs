@@ -538,7 +538,7 @@ namespace Galvaro
                 // four stat values keep their previous contents.
                 for (int i = 0; i < aircraftInfoArray.infoArray.Count; i++) {
 
-                    if (aircraftInfoArray.infoArray[i].AircraftLevel < AircraftID) {
+                    if (aircraftInfoArray.infoArray[i].AircraftID != AircraftID) {
                         continue;
                     }
                     m_PlayerData.m_aircraftAttackValue = aircraftInfoArray.infoArray[i].Damage;

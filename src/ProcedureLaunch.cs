@@ -106,7 +106,6 @@ namespace Galvaro
                 GameEntry.GameData.SystemSettingData.SetGameSettingString("GameSetting.Language", language.ToString(), true);
             }
 
-            language = Language.ChineseSimplified;
             GameEntry.Localization.Language = language;
             Log.Info("Init language settings complete, current language is '{0}'.", language.ToString());
         }

@@ -93,6 +93,7 @@ namespace Galvaro{
             {
                 Log.Error("EnterRoomError! invalid room:{0}", mRoomID);
                 mRoomID = 0;
+                LobbyStepStatus = GameEnumType.LOBBY_STEP_STATUS.LSS_NONE;
             }
         }
 

@@ -6,6 +6,8 @@ namespace Galvaro
 	public class SettingValue
 	{
 		private bool mHasGetValue; //是否已经运算过
+		private bool mHasFloatValue;
+		private bool mHasBoolValue;
 		private int mIntValue;
 		private float mFloatValue;
 		private bool mBoolValue;
@@ -38,9 +40,9 @@ namespace Galvaro
 
 		public float GetFloatValue()
         {
-			if (!mHasGetValue)
+			if (!mHasFloatValue)
 			{
-				mHasGetValue = true;
+				mHasFloatValue = true;
 				mFloatValue = Value.GetFloatValue();
 			}
 
@@ -49,9 +51,9 @@ namespace Galvaro
 
 		public bool GetBoolValue()
 		{
-			if (!mHasGetValue)
+			if (!mHasBoolValue)
 			{
-				mHasGetValue = true;
+				mHasBoolValue = true;
 				mBoolValue = Value.GetBoolValue();
 			}
 
@@ -64,8 +66,10 @@ namespace Galvaro
 			if (Value == value) return;
 
 			Value = value;
-			// Clearing the flag makes the next Get call parse the new text.
+			// Clearing the flags makes the next Get call parse the new text.
 			mHasGetValue = false;
+			mHasFloatValue = false;
+			mHasBoolValue = false;
 
 			if (mOnValueChange != null)
 				mOnValueChange(this);

@@ -19,6 +19,8 @@ namespace Galvaro {
 
         private float mCurTime = 0;
 
+        private float mLastTime = -1f;              // 上次检查的时间
+
         public void ShotInitialize(BaseShot[] baseShots)
         {
             // Each shot needs an open and a close time; if either array is short, this logs and
@@ -30,6 +32,7 @@ namespace Galvaro {
             }
 
             mCurTime = 0;
+            mLastTime = -1f;
             AutoShooting = true;
 
             mBaseShots = baseShots;
@@ -106,22 +109,23 @@ namespace Galvaro {
             }
         }
         /// <summary>
-        /// A pattern opens or closes only on an update where fCurTime equals its stored time
-        /// exactly; a time stepped over between updates is not acted on.
+        /// A pattern opens or closes on the update where fCurTime first reaches or passes its
+        /// stored time since the previous check.
         /// </summary>
         public void SetShotPattern(float fCurTime)
         {
             for (int i = 0; i < mBaseShots.Length; i++)
             {
-                if ((fCurTime == mShotPatternOpenTime[i]) && !mBaseShots[i].AutoShooting)
+                if ((mLastTime < mShotPatternOpenTime[i] && mShotPatternOpenTime[i] <= fCurTime) && !mBaseShots[i].AutoShooting)
                 {
                     mBaseShots[i].StartShooting();            // 开始射击
                 }
-                if ((fCurTime == mShotPatternCloseTime[i]) && mBaseShots[i].AutoShooting)
+                if ((mLastTime < mShotPatternCloseTime[i] && mShotPatternCloseTime[i] <= fCurTime) && mBaseShots[i].AutoShooting)
                 {
                     mBaseShots[i].StopShooting();            // 停止射击
                 }
             }
+            mLastTime = fCurTime;
         }
 
         public float GetOneDecimal(float fNum)
@@ -151,11 +155,12 @@ namespace Galvaro {
                 }
             }
 
-            // The last shot's close time ends the cycle; after the reset the next check sees
-            // fDeltaTime rather than 0.
-            if (mCurTime == mShotPatternCloseTime[mBaseShots.Length - 1])
+            // The last shot's close time ends the cycle; after the reset the next check covers
+            // times from 0 onward.
+            if (mBaseShots != null && mCurTime >= mShotPatternCloseTime[mBaseShots.Length - 1])
             {
                 mCurTime = 0;
+                mLastTime = -1f;
             }
 
             // The rounding below keeps three decimals: 0.1 + 0.016 becomes 0.116.

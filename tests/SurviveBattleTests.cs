@@ -130,6 +130,23 @@ namespace Galvaro.Tests
             }
         }
 
+        [Fact]
+        public void EnemyShotPatternOpensAgainAfterItsCycle()
+        {
+            using (ServerGame game = new ServerGame())
+            {
+                BattleGameLogic battle = EnterBattle(game, "mona");
+                EnemyAircraftLogic enemy = null;
+                Assert.True(Step(game, () => (enemy = battle.EnemyAircraftMgr.GetEnemyAircraft(1, 0)) != null));
+                BaseShot shot = enemy.GetComponentInChildren<BaseShot>();
+
+                // The prefab's pattern opens at 0 s and closes at 3 s, the end of its cycle, which then starts again.
+                Assert.True(Step(game, () => shot.AutoShooting));
+                Assert.True(Step(game, () => !shot.AutoShooting));
+                Assert.True(Step(game, () => shot.AutoShooting));
+            }
+        }
+
         /// <summary>
         /// Logs in, enters room 1000 and runs until the tollgate has shown the player's aircraft.
         /// </summary>

@@ -31,13 +31,14 @@ namespace Galvaro
             if (APKConfigTable == null)
             {
                 Log.Error("invalid DTAPKConfig!!! TDStringId : {0}", TDStringId);
+                return;
             }
             TDString = APKConfigTable.Value.Tdstring;
         }
         //----------------------------------------------------------------------------------------
         public static bool isFriendReward()
         {
-            if (APKConfigTable.Value.IsFriendReward == 1)
+            if (APKConfigTable?.IsFriendReward == 1)
                 return true;
             else
                 return false;
@@ -54,7 +55,7 @@ namespace Galvaro
         }
         public static bool isSurviveModel()
         {
-            if (APKConfigTable.Value.IsSurviveModel == 1)
+            if (APKConfigTable?.IsSurviveModel == 1)
                 return true;
             else
                 return false;
@@ -72,7 +73,7 @@ namespace Galvaro
 
         public static bool isNewGuide()
         {
-            if (APKConfigTable.Value.IsNewGuide == 1)
+            if (APKConfigTable?.IsNewGuide == 1)
                 return true;
             else
                 return false;
@@ -89,7 +90,7 @@ namespace Galvaro
         }
         public static bool isZhuanZheng()
         {
-            if (APKConfigTable.Value.IsZhuanZheng == 1)
+            if (APKConfigTable?.IsZhuanZheng == 1)
                 return true;
             else
                 return false;

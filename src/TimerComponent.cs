@@ -113,6 +113,14 @@ namespace Galvaro
                 GameTimer timer = null;
                 if (!_timers.TryGetValue(nTimerID, out timer))
                 {
+                    // A timer spawned during a callback may still be waiting in _needToAdd.
+                    int pendingIndex = _needToAdd.FindIndex(t => t.TimerID == nTimerID);
+                    if (pendingIndex >= 0)
+                    {
+                        GameTimer pending = _needToAdd[pendingIndex];
+                        _needToAdd.RemoveAt(pendingIndex);
+                        ReferencePool.Release(pending);
+                    }
                     return;
                 }
 

@@ -32,6 +32,21 @@ namespace Galvaro.Tests
         }
 
         [Fact]
+        public void TimerUnspawnedByTheCallbackThatSpawnedItNeverFires()
+        {
+            TestHost.Boot();
+            bool fired = false;
+            GameEntry.Timer.SpawnTimer(1, () =>
+            {
+                GameTimer timer = GameEntry.Timer.SpawnTimer(1, () => fired = true);
+                GameEntry.Timer.UnspawnTimer(timer.TimerID);
+            });
+
+            TestHost.Run(5);
+            Assert.False(fired);
+        }
+
+        [Fact]
         public void SecondTimerFiresAfterItsSecondsOfFrameTime()
         {
             TestHost.Boot();

@@ -95,8 +95,14 @@ namespace Galvaro
             {
                 // 随机生存关卡的剧本ID
                 var indexCount = dtFishSurveTollgateData.Value.RandswatchIDLength;  
-                // The range is 0 to count-1, matching the indices of the RandswatchID array.
-                var nRandIndex = GameFramework.Utility.Random.GetRandom(0, indexCount - 1);
+                if (indexCount <= 0)
+                {
+                    Log.Error("CalcSurviveModelRandswatchID error! TollgateID:{0}", NowTollgateID);
+                    return;
+                }
+                // The upper bound is exclusive, so the range is 0 to count-1, matching the indices of
+                // the RandswatchID array.
+                var nRandIndex = GameFramework.Utility.Random.GetRandom(0, indexCount);
                 mTollgateDataInfo.RandswatchID = dtFishSurveTollgateData.Value.RandswatchID(nRandIndex);
                 // A zero script ID counts as bad config; the end fish and end frame keep their old
                 // values in that case.

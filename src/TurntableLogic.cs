@@ -60,10 +60,6 @@ namespace Galvaro
             mLabelNumber.text = nShowNumber.ToString();
             mTransRoot.position = displayPos;
 
-            // This rotation is not stored in mListSequences, so OnHide does not pause it, and each
-            // Show starts another endless tween on the same transform.
-            mTransTurntable.DOLocalRotate(new Vector3(0, 0, 360), 1.0f, RotateMode.FastBeyond360).SetLoops(-1).SetEase(Ease.Linear);
-
             // As in SoGreat, this works only because StoreAction turns auto-kill off.
             foreach (var item in mListSequences)
             {
@@ -150,6 +146,18 @@ namespace Galvaro
 
         private void InitAnimation()
         {
+            #region Turntable
+            {
+                // The endless spin is stored like the others, so OnHide pauses it, each Show
+                // restarts it and OnDestroy kills it.
+                Sequence seq = DOTween.Sequence();
+                seq.Append(mTransTurntable.DOLocalRotate(new Vector3(0, 0, 360), 1.0f, RotateMode.FastBeyond360).SetEase(Ease.Linear));
+                seq.SetLoops(-1);
+
+                StoreAction(seq);
+            }
+            #endregion
+
             #region TurntableRoot
             {
                 Sequence seq = DOTween.Sequence();

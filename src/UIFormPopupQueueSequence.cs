@@ -59,6 +59,12 @@ namespace Galvaro
                 mIsCanOpenUI = false;
                 var tuplevalue = mUIFormIDList.First.Value;
                 int? serialId = GameEntry.UI.OpenUIForm(tuplevalue.Item1 , tuplevalue.Item2);
+                if (!serialId.HasValue)
+                {
+                    mIsCanOpenUI = true;
+                    mUIFormIDList.RemoveFirst();
+                    return;
+                }
                 // Only forms recorded here by serial id can release the queue when they close.
                 mFormSerialId[serialId.Value] = tuplevalue.Item1;
                 mUIFormIDList.RemoveFirst();

@@ -107,6 +107,10 @@ namespace Galvaro
 
         private void UnlockForm()
         {
+            if (!this.IsFormLocked)
+            {
+                return;
+            }
             this.IsFormLocked = false;
             GameEntry.UI.SetUIFormInstanceLocked(GameEntry.UI.GetUIForm(this.nSerializeID.Value), false);
         }

@@ -49,11 +49,12 @@ namespace Galvaro.Net.PB
     }
 
     /// <summary>
-    /// This resets nothing. A pooled instance keeps every value and every list entry from its last
-    /// use until the next decode overwrites them.
+    /// Empties the list, which the next decode would otherwise append to. Every other value is
+    /// kept from its last use until the next decode overwrites it.
     /// </summary>
     public override void Clear()
     {
+      _tournamentRoomApplyInfo.Clear();
     }
     
     public FishingBasicUserInfo() {}

@@ -293,11 +293,11 @@ namespace Galvaro
                 {
                     if (enemyAircraftLogic.AircraftData.DeadEffectType == 1)
                     {
-                        GameEntry.GameLogic.BattleMoneyLogic.EffectManager.ShowTurntableEffect((long)dropGoldValue, enemyAircraftLogic.transform.position);
+                        GameEntry.GameLogic.BattleMoneyLogic.EffectManager.ShowTurntableEffect(dropGoldValue, enemyAircraftLogic.transform.position);
                     }
                     else if (enemyAircraftLogic.AircraftData.DeadEffectType == 2)
                     {
-                        GameEntry.GameLogic.BattleMoneyLogic.EffectManager.ShowSoGreatEffect((long)dropGoldValue);
+                        GameEntry.GameLogic.BattleMoneyLogic.EffectManager.ShowSoGreatEffect(dropGoldValue);
                     }
                 }
             }
@@ -458,7 +458,7 @@ namespace Galvaro
                 int needFrames = -diffFrames + synFrames;
                 // Example: diff -100 gives need 700 and time -100*0.025/700 ≈ -0.00357 per frame,
                 // so the 100 frames are caught up over 700 frames.
-                float nextFrameTime = (float)diffFrames * 0.025f / needFrames;
+                float nextFrameTime = diffFrames * 0.025f / needFrames;
                 Log.Warning(string.Format("ProcessSynTollgateFrames SynFrames:{0} DiffFrames:{1} PerFrameFixedTime:{2}", needFrames, diffFrames, nextFrameTime));
                 mBattleLogic.SetSyncFramesInfo(needFrames, nextFrameTime);
             }
@@ -466,7 +466,7 @@ namespace Galvaro
             {
                 int synFrames = 100;
                 // Example: diff 50 gives 50*0.025/100 = 0.0125 per frame, spread over 100 frames.
-                float nextFrameTime = (float)diffFrames * 0.025f / synFrames;
+                float nextFrameTime = diffFrames * 0.025f / synFrames;
                 Log.Warning(string.Format("ProcessSynTollgateFrames SynFrames{0} PerFrameFixedTime:{1}", synFrames, nextFrameTime));
                 mBattleLogic.SetSyncFramesInfo(synFrames, nextFrameTime);
             }

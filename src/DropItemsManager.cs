@@ -373,7 +373,7 @@ namespace Galvaro
             LuaCSharpEventArgs msgEvent = e as LuaCSharpEventArgs;
             // Param1 is the gold amount and Param2 is the entity count. This always starts from
             // the fixed dash stage position.
-            DropGold(msgEvent.Param1, (int)msgEvent.Param2, mFireLevelGoldStartPos);
+            DropGold(msgEvent.Param1, msgEvent.Param2, mFireLevelGoldStartPos);
         }
     }
 }

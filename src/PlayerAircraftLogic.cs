@@ -373,7 +373,7 @@ namespace Galvaro
             if (AircraftStatus == MYAIRCRAFT_STATUS.MAS_LIVING)
             {
                 Log.Debug("Player BeHitedByEnemy! mHP:{0} nDamage:{1} MaxHP:{2}", HP, nDamage, AircraftDataInfo.MaxHP);
-                HP -= (int)nDamage;
+                HP -= nDamage;
                 if (HP <= 0)
                 {
                     HP = 0;

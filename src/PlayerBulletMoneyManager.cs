@@ -15,7 +15,7 @@ namespace Galvaro
         {
             int nBulletID = GetBulletGenerateID();
 
-            PlayerBulletMoneyData data = PlayerBulletMoneyData.Create((int)GameEntry.Entity.GenerateSerialId(), 
+            PlayerBulletMoneyData data = PlayerBulletMoneyData.Create(GameEntry.Entity.GenerateSerialId(), 
                                           nType, nBulletID, nBetValue, nMoney, nSpeed, pos, rotate);
             mLisCreatingIDs.AddLast(data.Id);
             GameEntry.Entity.ShowPlayerMoneyBullet(data);

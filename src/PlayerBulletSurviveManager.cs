@@ -13,7 +13,7 @@ namespace Galvaro
         {
             int nBulletID = GetBulletGenerateID();
 
-            PlayerBulletSurviveData data = PlayerBulletSurviveData.Create((int)GameEntry.Entity.GenerateSerialId(), 
+            PlayerBulletSurviveData data = PlayerBulletSurviveData.Create(GameEntry.Entity.GenerateSerialId(), 
                                           nType, nBulletID, nAttack, nSpeed, pos, rotate);
             mLisCreatingIDs.AddLast(data.Id);
             GameEntry.Entity.ShowPlayerSurviveBullet(data);

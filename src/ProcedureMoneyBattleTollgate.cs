@@ -34,7 +34,7 @@ namespace Galvaro
             // reset here.
             mLastShootStatus = -1;
             mIsReconnectChangeBet = false;
-            mBattleLogic = (BattleGameMoneyLogic)GameEntry.GameLogic.BattleMoneyLogic;
+            mBattleLogic = GameEntry.GameLogic.BattleMoneyLogic;
             mPlayerAircraftMgr = mBattleLogic.PlayerAircraftMgr as PlayerAircraftMoneyManager;
 
             GameEntry.GameData.TollgateData.BattleType = BATTLE_TYPE.BT_MONEY;
@@ -64,14 +64,14 @@ namespace Galvaro
         {
             GameEntry.Event.Subscribe(ShowEntitySuccessEventArgs.EventId, OnShowEntitySuccess);
             
-            GameEntry.Event.Subscribe((int)ReconnectAndLoginEventArgs.EventId, OnReconnectAndLoginState);
+            GameEntry.Event.Subscribe(ReconnectAndLoginEventArgs.EventId, OnReconnectAndLoginState);
             GameEntry.Event.Subscribe(LuaEventID.EVENT_UI_MONEYBATTLE_RETURNLOBBY, OnReturnLobby);
             GameEntry.Event.Subscribe(LuaEventID.EVENT_KICKOUT_BYSERVER, OnKickoutByServer);
             GameEntry.Event.Subscribe(LuaEventID.EVENT_RETURN_LOGIN, OnReturnLogin);
             GameEntry.Event.Subscribe(LuaEventID.EVENT_UI_COMMONBOX_CLOSE, OnMessageBoxClose);
             GameEntry.Event.Subscribe(LuaEventID.EVENT_START_RECONNECTLOGIN, OnStartReconnectLogin);
             
-            GameEntry.Event.Subscribe((int)ChangeBetSuccessEventArgs.EventId, OnChangeBetSuccess);
+            GameEntry.Event.Subscribe(ChangeBetSuccessEventArgs.EventId, OnChangeBetSuccess);
         }
 
         // 注销事件
@@ -79,13 +79,13 @@ namespace Galvaro
         {
             GameEntry.Event.Unsubscribe(ShowEntitySuccessEventArgs.EventId, OnShowEntitySuccess);
             
-            GameEntry.Event.Unsubscribe((int)ReconnectAndLoginEventArgs.EventId, OnReconnectAndLoginState);
+            GameEntry.Event.Unsubscribe(ReconnectAndLoginEventArgs.EventId, OnReconnectAndLoginState);
             GameEntry.Event.Unsubscribe(LuaEventID.EVENT_UI_MONEYBATTLE_RETURNLOBBY, OnReturnLobby);
             GameEntry.Event.Unsubscribe(LuaEventID.EVENT_KICKOUT_BYSERVER, OnKickoutByServer);
             GameEntry.Event.Unsubscribe(LuaEventID.EVENT_RETURN_LOGIN, OnReturnLogin);
             GameEntry.Event.Unsubscribe(LuaEventID.EVENT_UI_COMMONBOX_CLOSE, OnMessageBoxClose);
             
-            GameEntry.Event.Unsubscribe((int)ChangeBetSuccessEventArgs.EventId, OnChangeBetSuccess);
+            GameEntry.Event.Unsubscribe(ChangeBetSuccessEventArgs.EventId, OnChangeBetSuccess);
             // This unsubscribe order differs from AddEvent, which does not matter; each
             // subscription made there is removed here.
             GameEntry.Event.Unsubscribe(LuaEventID.EVENT_START_RECONNECTLOGIN, OnStartReconnectLogin);

@@ -171,15 +171,15 @@ namespace Galvaro
             {
                 // 7 calls reconnect begin, 5 calls reconnect end, and 9 restarts the battle. Other
                 // states are ignored.
-                if ((int)ne.CurrentState == 5)
+                if (ne.CurrentState == 5)
                 {
                     mBattleLogic.ReconnectCurrentRoomEnd();
                 }
-                else if ((int)ne.CurrentState == 7)
+                else if (ne.CurrentState == 7)
                 {
                     mBattleLogic.ReconnectCurrentRoomBegin();
                 }
-                else if ((int)ne.CurrentState == 9)
+                else if (ne.CurrentState == 9)
                 {
                     // Undoes the pause from OnStartReconnectLogin before the battle runs again.
                     // Auto shoot is then re-enabled and max HP reset.

@@ -65,7 +65,7 @@ namespace Galvaro
 
         public void SetTollgateIndex(int nSurviveTollgateIndex)
         {
-            SurviveTollgateIndex = (int)nSurviveTollgateIndex;
+            SurviveTollgateIndex = nSurviveTollgateIndex;
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace Galvaro
         /// </summary>
         public static void ShowUITips(this UIComponent uiComponent, string strTips)
         {
-            OpenUIForm(uiComponent, Constant.UIFormID.UITipsForm, (object)strTips);
+            OpenUIForm(uiComponent, Constant.UIFormID.UITipsForm, strTips);
         }
 
         private static GameConfig.DTUIFormData? GetUIFormData(int uiFormId)

@@ -18,11 +18,11 @@ namespace Galvaro.Net
         {
             FishingTollgateStatusRes msg = packet as FishingTollgateStatusRes;
             int status = msg.tollgateStatus;
-            int tollgateId = (int)msg.tollgateID;
-            int randSwatchID = (int)msg.randswatchID;
-            int lineupID = (int)msg.lineupID;
-            int bgID = (int)msg.bgID;
-            int flag = (int)msg.flag;
+            int tollgateId = msg.tollgateID;
+            int randSwatchID = msg.randswatchID;
+            int lineupID = msg.lineupID;
+            int bgID = msg.bgID;
+            int flag = msg.flag;
             Log.Info("FishServerChangeTollgateNoticeHandler TollgateStatus:{0} TollgateID:{1} RandswatchID:{2} lineupID:{3} Flag:{4}", status, tollgateId, randSwatchID, lineupID,flag);
 
             // bgID is passed through but left out of the log above.

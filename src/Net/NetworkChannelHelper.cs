@@ -95,7 +95,7 @@ namespace Galvaro.Net
                             }
                             else
                             {
-                                Log.Warning("Already exist packet type '{0}', check '{1}' or '{2}'?.", msgData.CommandID.ToString(), m_ServerToClientPacketTypes[msgData.CommandID].Name, ((object)msgData).GetType().Name);
+                                Log.Warning("Already exist packet type '{0}', check '{1}' or '{2}'?.", msgData.CommandID.ToString(), m_ServerToClientPacketTypes[msgData.CommandID].Name, msgData.GetType().Name);
                             }
                         }
                         else
@@ -344,7 +344,7 @@ namespace Galvaro.Net
         {
             source.Position = 0;
             // Reads PacketLength bytes from position 0 into a pooled FishingPacket instance.
-            return (FishingPacket)(object)(ProtoBuf.Meta.RuntimeTypeModel.Default.Deserialize(source, ReferencePool.Acquire<FishingPacket>(), typeof(FishingPacket), ((PacketHeaderBase)packetHeader ).PacketLength));
+            return (FishingPacket)ProtoBuf.Meta.RuntimeTypeModel.Default.Deserialize(source, ReferencePool.Acquire<FishingPacket>(), typeof(FishingPacket), ((PacketHeaderBase)packetHeader).PacketLength);
         }
 
         public Packet DeserializePacket(IPacketHeader packetHeader, Stream source, out object customErrorData)

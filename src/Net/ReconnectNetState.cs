@@ -103,10 +103,10 @@ namespace Galvaro.Net
                 if (vfData.NetState == (int)NET_STATE.NET_STATE_CONNECTED
                     && Singleton<NetworkChannelHelper>.Instance.NetworkChannel.Connected) {
                     GameEntry.Event.Fire(ReconnectAndLoginEventArgs.EventId, ReconnectAndLoginEventArgs.Create(
-                        (int)RECONNECT_PROGRESS.RECONNECT_PROGRESS_CONNECTED, (int)0));
+                        (int)RECONNECT_PROGRESS.RECONNECT_PROGRESS_CONNECTED, 0));
                 } else {
                     GameEntry.Event.Fire(ReconnectAndLoginEventArgs.EventId, ReconnectAndLoginEventArgs.Create(
-                        (int)RECONNECT_PROGRESS.RECONNECT_PROGRESS_CONNECTFAILULE, (int)0));
+                        (int)RECONNECT_PROGRESS.RECONNECT_PROGRESS_CONNECTFAILULE, 0));
                 }
             }
             // Set for every NetStateEventArgs, success or failure, so the update loop can decide

@@ -79,7 +79,7 @@ namespace Galvaro.Net
                     // at least 5, so the flow gives up instead of reconnecting.
                     if ((int)netStateOwner.GetData<VarInt>("RECONNECT_TRYLOGINCOUNTS") >= mTryLoginCounts) {
                         GameEntry.Event.Fire(ReconnectAndLoginEventArgs.EventId, ReconnectAndLoginEventArgs.Create(
-                            (int)RECONNECT_PROGRESS.RECONNECT_TRYLOGIN_FAILED, (int)0));
+                            (int)RECONNECT_PROGRESS.RECONNECT_TRYLOGIN_FAILED, 0));
                         // Removed so that a later reconnect cycle starts counting from zero.
                         netStateOwner.RemoveData("RECONNECT_TRYLOGINCOUNTS");
                         netStateOwner.SetData<VarInt>("RECONNECT_CURSTATUS", (int)RECONNECT_STATUS.RECONNECT_STATE_TRYLOGIN);

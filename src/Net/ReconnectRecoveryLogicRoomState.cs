@@ -40,7 +40,7 @@ namespace Galvaro.Net
             // The request is sent only once per entry into this state.
             if (!mIsSendEnterRoom) {
                 mIsSendEnterRoom = true;
-                GameEntry.Event.Fire(ReconnectAndLoginEventArgs.EventId, ReconnectAndLoginEventArgs.Create((int)RECONNECT_PROGRESS.RECONNECT_ENTERROOM, (int)0));
+                GameEntry.Event.Fire(ReconnectAndLoginEventArgs.EventId, ReconnectAndLoginEventArgs.Create((int)RECONNECT_PROGRESS.RECONNECT_ENTERROOM, 0));
                 NetSenderHelper.SendEnterRoomRequest(GameEntry.GameData.TollgateData.RoomID);
                 return;
             }

@@ -122,7 +122,7 @@ namespace Galvaro
             
             // Type 7 is added straight away with a form and spawns nothing, so the drop is
             // finished here and its task cancelled, as completing it would add the items again.
-            if (mItemType == 7)   //大炮皮肤不显示道具下落
+            if (mItemType == Constant.Item.RedPacket)   //大炮皮肤不显示道具下落
             {
                 UIExtension.OpenUIForm(GameEntry.UI, (int)Constant.UIFormID.UIObtainForm, new object[] { mItemCount });
                 GameEntry.GameData.PlayerData.AddItemCount(mItemType,mItemCount);

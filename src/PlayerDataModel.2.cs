@@ -200,19 +200,19 @@ namespace Galvaro
             {
                 // The getter reads item 7 from the item store. The setter compares against that
                 // same item count, so an assignment is skipped only when the count already matches.
-                return GetItemCount(7);
+                return GetItemCount(Constant.Item.RedPacket);
             }
             set
             {
-                if (GetItemCount(7) != value)
+                if (GetItemCount(Constant.Item.RedPacket) != value)
                 {
                     // The long is cast to int, so counts beyond int range wrap before they are
                     // stored.
-                    SetItemCount(7, (int)value);
+                    SetItemCount(Constant.Item.RedPacket, (int)value);
 
                     //同步UI显示
 #pragma warning disable CS0612
-                    CSharpLuaDataChangeEventArgs ne = CSharpLuaDataChangeEventArgs.Create(GameDataType.DATA_TYPE.DT_REDPACKET, GameDataType.VALUE_TYPE.VT_INT, GetItemCount(7), 0f, null);
+                    CSharpLuaDataChangeEventArgs ne = CSharpLuaDataChangeEventArgs.Create(GameDataType.DATA_TYPE.DT_REDPACKET, GameDataType.VALUE_TYPE.VT_INT, GetItemCount(Constant.Item.RedPacket), 0f, null);
 #pragma warning restore CS0612
                     GameEntry.Event.Fire(this, ne);
                 }
@@ -359,7 +359,7 @@ namespace Galvaro
             // data and not from dicItems.
             this.mPlayerItemInfo.InitItems(dicItems);
 
-            this.mPlayerItemInfo.SetItemCount(7, mPlayerDataInfo.Redpacket);
+            this.mPlayerItemInfo.SetItemCount(Constant.Item.RedPacket, mPlayerDataInfo.Redpacket);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace Galvaro
             {
                 this.SecondMoney = SecondMoney + nItemCount;
             }
-            else if (nItemID == 7)
+            else if (nItemID == Constant.Item.RedPacket)
             {
                 // Item 7 fires the red packet event with the new total. Every other item fires a
                 // generic item event that carries the item ID.
@@ -388,7 +388,7 @@ namespace Galvaro
 
                 //同步UI显示
 #pragma warning disable CS0612
-                CSharpLuaDataChangeEventArgs ne = CSharpLuaDataChangeEventArgs.Create(GameDataType.DATA_TYPE.DT_REDPACKET, GameDataType.VALUE_TYPE.VT_INT, GetItemCount(7), 0f, null);
+                CSharpLuaDataChangeEventArgs ne = CSharpLuaDataChangeEventArgs.Create(GameDataType.DATA_TYPE.DT_REDPACKET, GameDataType.VALUE_TYPE.VT_INT, GetItemCount(Constant.Item.RedPacket), 0f, null);
 #pragma warning restore CS0612
                 GameEntry.Event.Fire(this, ne);
             }
@@ -417,7 +417,7 @@ namespace Galvaro
             {
                 this.SecondMoney = nItemCount;
             }
-            else if (nItemID == 7)
+            else if (nItemID == Constant.Item.RedPacket)
             {
                 // The red packet event here carries the value passed in, not a count read back
                 // from the store.

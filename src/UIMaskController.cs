@@ -54,10 +54,10 @@ namespace Galvaro
             {
                 return;
             }
-            GameConfig.DTUIFormData? dtUIForm = GameEntry.GameData.DataTableInfo.GetDataTableReader<DTUIFormDataTableReader>().GetInfo(4u);
+            GameConfig.DTUIFormData? dtUIForm = GameEntry.GameData.DataTableInfo.GetDataTableReader<DTUIFormDataTableReader>().GetInfo((uint)Constant.UIFormID.UICommonMaskForm);
             if (dtUIForm == null)
             {
-                Log.Error("LuaForm Open Error! invalid UIDataTable!!! FormID : {0}", 4);
+                Log.Error("LuaForm Open Error! invalid UIDataTable!!! FormID : {0}", Constant.UIFormID.UICommonMaskForm);
                 return;
             }
             // Subscribe before opening, so the success event cannot arrive before the handler
@@ -66,7 +66,7 @@ namespace Galvaro
             string assetPath = AssetUtility.GetUIFormAsset(dtUIForm.Value.AssetPath);
             if (!GameEntry.UI.IsLoadingUIForm(assetPath) && !GameEntry.UI.HasUIForm(assetPath))
             {
-                UIFormOpenDataInfo openInfo = UIFormOpenDataInfo.Create(4, dtUIForm.Value.LuaFile, null);
+                UIFormOpenDataInfo openInfo = UIFormOpenDataInfo.Create(Constant.UIFormID.UICommonMaskForm, dtUIForm.Value.LuaFile, null);
                 // The serial id is kept because the success event fires for every form. Only this
                 // id is matched.
                 this.nSerializeID = GameEntry.UI.OpenUIForm(assetPath, dtUIForm.Value.UIGroupName,50,
@@ -155,10 +155,10 @@ namespace Galvaro
         
         public void ShowMask(string strKey)
         {
-            GameConfig.DTUIFormData? dtUIForm = GameEntry.GameData.DataTableInfo.GetDataTableReader<DTUIFormDataTableReader>().GetInfo(4u);
+            GameConfig.DTUIFormData? dtUIForm = GameEntry.GameData.DataTableInfo.GetDataTableReader<DTUIFormDataTableReader>().GetInfo((uint)Constant.UIFormID.UICommonMaskForm);
             if (dtUIForm == null)
             {
-                Log.Error("LuaForm Open Error! invalid UIDataTable!!! FormID : {0}", 4);
+                Log.Error("LuaForm Open Error! invalid UIDataTable!!! FormID : {0}", Constant.UIFormID.UICommonMaskForm);
                 return;
             }
             this.AddMask(strKey);

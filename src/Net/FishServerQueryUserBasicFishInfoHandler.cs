@@ -27,7 +27,7 @@ namespace Galvaro.Net
             // These are absolute counts, not deltas.
             GameEntry.GameData.PlayerData.SetItemCount(1, money);
             GameEntry.GameData.PlayerData.SetItemCount(2, nSecondMoney);
-            GameEntry.GameData.PlayerData.SetItemCount(7, nWechatRedPacket);
+            GameEntry.GameData.PlayerData.SetItemCount(Constant.Item.RedPacket, nWechatRedPacket);
 
             Log.Debug("kFishServerQueryUserBasicFishInfo Response Money:{0} WechatMoney:{1} nSecondMoney:{2}", money, nWechatRedPacket, nSecondMoney);
         }

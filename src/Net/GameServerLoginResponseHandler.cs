@@ -185,7 +185,7 @@ namespace Galvaro.Net
                     {
                         if (data.vipInfo.vipLoginRewardItem != null && data.vipInfo.vipLoginRewardItem.Count != 0)
                         {
-                            GameEntry.GameLogic.SeqLogic.UIFormPopSequence.AddPopupUI(3, data.vipInfo.vipLoginRewardItem);
+                            GameEntry.GameLogic.SeqLogic.UIFormPopSequence.AddPopupUI(Constant.UIFormID.UIObtainForm, data.vipInfo.vipLoginRewardItem);
                         }
                     }
                 }

@@ -142,7 +142,7 @@ namespace Galvaro.Net
                             GameEntry.UI.CloseUIForm(mReconnectSerialID.Value);
                         }
 
-                        mReconnectNetFailedMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, 2,
+                        mReconnectNetFailedMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, Constant.UIFormID.UIMessageBoxForm,
                             new object[] { GameEntry.Localization.GetString("Network.ConnectFailed"), null, null, 2 });
                     }
                     break;
@@ -154,7 +154,7 @@ namespace Galvaro.Net
 
                     // The tip cached by the login handler is shown here, so it must be written
                     // before this state is reached.
-                    mLoginFailedMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, 2, new object[] { GameEntry.GameData.ServerCacheData.LoginResultTips, null, null, 1 });
+                    mLoginFailedMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, Constant.UIFormID.UIMessageBoxForm, new object[] { GameEntry.GameData.ServerCacheData.LoginResultTips, null, null, 1 });
                     break;
                 case (int)GameEnumType.RECONNECT_STATUS.RS_RECOVERY_FAILED:
                     if (UIExtension.HasUIForm(GameEntry.UI, Constant.UIFormID.UIReconnectForm))
@@ -162,7 +162,7 @@ namespace Galvaro.Net
                         GameEntry.UI.CloseUIForm(mReconnectSerialID.Value);
                     }
 
-                    mRecoveryFailedMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, 2, new object[] { GameEntry.Localization.GetString("Network.ConnectFailed"), null, null, 2 });
+                    mRecoveryFailedMBSerialID = UIExtension.OpenUIForm(GameEntry.UI, Constant.UIFormID.UIMessageBoxForm, new object[] { GameEntry.Localization.GetString("Network.ConnectFailed"), null, null, 2 });
                     break;
                 case (int)GameEnumType.RECONNECT_STATUS.RS_LOGIN_SUCC:
                     Singleton<UIMaskController>.Instance.ForceCloseMask();

@@ -147,9 +147,9 @@ namespace Galvaro
         {
             // Iterates over a copy, because OnRemove may unregister from this list. The pool
             // release comes last.
-            foreach (var loginLogic in mLisDropItems.ToList())
+            foreach (var dropLogic in mLisDropItems.ToList())
             {
-                loginLogic.OnRemove();
+                dropLogic.OnRemove();
             }
             mLisDropItems.Clear();
 

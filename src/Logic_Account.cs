@@ -99,14 +99,12 @@ namespace Galvaro
                     Dictionary<string, object> xiaodata = new Dictionary<string, object>();
                     // The SDK receives JSON such as {"logintype":5}.
                     xiaodata.Add("logintype", 5);//固定：5
-                    Dictionary<string, object> ParaData = xiaodata;
-                    Singleton<Galvaro.SDK.PlatformManager>.Instance.SDKLogin(LitJson.JsonMapper.ToJson(ParaData));
+                    Singleton<Galvaro.SDK.PlatformManager>.Instance.SDKLogin(LitJson.JsonMapper.ToJson(xiaodata));
                     break;
                 case AccountLoginType.LoginByWeChat: // 调用易接的JAVA-SDK微信登录接口
                     Dictionary<string, object> wedata = new Dictionary<string, object>();
                     wedata.Add("logintype", 4);//固定：4
-                    Dictionary<string, object> chatParaData = wedata;
-                    Singleton<Galvaro.SDK.PlatformManager>.Instance.SDKLogin(LitJson.JsonMapper.ToJson(chatParaData));
+                    Singleton<Galvaro.SDK.PlatformManager>.Instance.SDKLogin(LitJson.JsonMapper.ToJson(wedata));
                     break;
                 case AccountLoginType.LoginByXiaoMi:
                     Singleton<Galvaro.SDK.PlatformManager>.Instance.SDKLogin("");

@@ -75,8 +75,8 @@ namespace Galvaro.Tests
                 PlayerDataModel player = GameEntry.GameData.PlayerData;
                 long count = player.Redpacket;
 
-                // As BattleServerHandler hands on a kill's reward item; item 7 is added at once, with its form.
-                GameEntry.GameLogic.BattleMoneyLogic.DropManager.DropTargetItem(7, 3, UnityEngine.Vector2.zero);
+                // As BattleServerHandler hands on a kill's reward item; the red packet is added at once, with its form.
+                GameEntry.GameLogic.BattleMoneyLogic.DropManager.DropTargetItem(Constant.Item.RedPacket, 3, UnityEngine.Vector2.zero);
                 game.RunUntil(() => false, 1);
                 Assert.Equal(count + 3, player.Redpacket);
 

@@ -45,6 +45,8 @@ namespace Galvaro
             GameEntry.GameData.TollgateData.BattleType = GameEnumType.BATTLE_TYPE.BT_SURVIVE;
 
             mLoadComplete = false;
+            // Reset on every entry, or a second battle would start before the server's init reply.
+            IsServerInitOver = false;
             LoadingFormId = GameEntry.UI.OpenUIForm(Constant.UIFormID.UICommonLoadingForm, new object[] { 0, LoadoingFormMinShowTime }).Value;
             mLoadingFormShowOver = false;
 

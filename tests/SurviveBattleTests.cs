@@ -131,6 +131,25 @@ namespace Galvaro.Tests
         }
 
         [Fact]
+        public void SecondBattleWaitsForTheServerInit()
+        {
+            using (ServerGame game = new ServerGame())
+            {
+                EnterBattle(game, "nina");
+                Assert.True(game.Host.FireLuaEvent("EVENT_UI_SURVIVEBATTLE_FORCEOVER"));
+                Assert.True(game.Reached("ProcedureSurviveBattleResult"));
+                Assert.True(game.Host.FireLuaEvent("EVENT_UI_SURVIVEBATTLE_RETURNLOBBY"));
+                Assert.True(game.Reached("ProcedureLobbyMain"));
+                Assert.True(game.Host.FireLuaEvent("EVENT_UI_LOBBYMONEYFORM_ENTERROOM 1000"));
+                Assert.True(game.Reached("ProcedureSurviveBattlePreload"));
+
+                // The server goes away before it answers this battle's ready request.
+                game.Server.Stop();
+                Assert.False(game.Reached("ProcedureSurviveBattleTollgate", 3));
+            }
+        }
+
+        [Fact]
         public void EnemyShotPatternOpensAgainAfterItsCycle()
         {
             using (ServerGame game = new ServerGame())

@@ -127,23 +127,11 @@ namespace Galvaro.Tests
 
                 Assert.True(game.Reached("ProcedureLobbyMain"));
                 Assert.Null(GameEntry.GameLogic.CurrentBattleLogic);
-            }
-        }
 
-        [Fact]
-        public void SecondBattleWaitsForTheServerInit()
-        {
-            using (ServerGame game = new ServerGame())
-            {
-                EnterBattle(game, "nina");
-                Assert.True(game.Host.FireLuaEvent("EVENT_UI_SURVIVEBATTLE_FORCEOVER"));
-                Assert.True(game.Reached("ProcedureSurviveBattleResult"));
-                Assert.True(game.Host.FireLuaEvent("EVENT_UI_SURVIVEBATTLE_RETURNLOBBY"));
-                Assert.True(game.Reached("ProcedureLobbyMain"));
+                // The next battle waits for its own server init: the server goes away before it answers the ready
+                // request.
                 Assert.True(game.Host.FireLuaEvent("EVENT_UI_LOBBYMONEYFORM_ENTERROOM 1000"));
                 Assert.True(game.Reached("ProcedureSurviveBattlePreload"));
-
-                // The server goes away before it answers this battle's ready request.
                 game.Server.Stop();
                 Assert.False(game.Reached("ProcedureSurviveBattleTollgate", 3));
             }
